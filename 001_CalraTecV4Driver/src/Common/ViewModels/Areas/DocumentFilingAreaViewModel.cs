@@ -1,0 +1,55 @@
+namespace CalraTec.V4Driver.Common.ViewModels.Areas
+{
+    using System.Windows;
+    using CalraTec.V4Driver.Common.Constants;
+    using CalraTec.V4Driver.Common.Extentions;
+    using CalraTec.V4Driver.Common.Helpers;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Common;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Extentions;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Helpers;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Managers;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Models;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Models.Base;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Services.PrinterIni;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Services.Base;
+    using CalraTec.V4Driver.Common.InfrastructureDll.Services.Editor;
+    using CalraTec.V4Driver.Common.InfrastructureDll.ViewModels;
+    using CalraTec.V4Driver.Common.Literals;
+    using CalraTec.V4Driver.Common.Managers;
+    using CalraTec.V4Driver.Common.Models;
+    using CalraTec.V4Driver.Common.Models.Base;
+    using CalraTec.V4Driver.Common.Services;
+    using CalraTec.V4Driver.Common.ViewModels.Base;
+    using CalraTec.V4Driver.Common.ViewModels.Controls;
+    using CalraTec.V4Driver.Common.ViewModels.Dialogs;
+    using CalraTec.V4Driver.Common.Models.Controls;
+
+    /// <summary>
+    /// The document filing area: filing and PIN code are always present, and the stored-to control
+    /// is optional.
+    /// </summary>
+    internal class DocumentFilingAreaViewModel : AreaViewModelBase<DocumentFilingAreaViewModel>
+    {
+        public override void DisplayUpdate(CallerEnum callerEnum)
+        {
+            // 配下のVeiwModelを最新の情報に更新
+            DocumentFilingViewModel.Instance.DisplayUpdate(callerEnum);
+            // The PIN code refreshes right after the filing setting, and is called without any
+            // existence check.
+            PinCodeViewModel.Instance.DisplayUpdate(callerEnum);
+            // Stored-to is refreshed only if its singleton exists, so a refresh never creates it.
+            if (StoredToViewModel.IsInstance()) { StoredToViewModel.Instance.DisplayUpdate(callerEnum); }
+        }
+
+        /// <summary>
+        /// Resets in the same order and under the same existence check as DisplayUpdate.
+        /// </summary>
+        public override void Defaults(CallerEnum callerEnum)
+        {
+            DocumentFilingViewModel.Instance.Defaults(callerEnum);
+            PinCodeViewModel.Instance.Defaults(callerEnum);
+            // Stored-to is reset only if it exists, matching the check in DisplayUpdate.
+            if (StoredToViewModel.IsInstance()) { StoredToViewModel.Instance.Defaults(callerEnum); }
+        }
+    }
+}

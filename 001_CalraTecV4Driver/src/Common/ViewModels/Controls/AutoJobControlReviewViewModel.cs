@@ -1,0 +1,31 @@
+using CalraTec.V4Driver.Common.ViewModels.Base;
+using CalraTec.V4Driver.Common.Models.Base;
+using CalraTec.V4Driver.Common.Constants;
+
+namespace CalraTec.V4Driver.Common.ViewModels.Controls
+{
+    /// <summary>
+    /// ジョブ止め確認チェックボックスViewModelクラス
+    /// </summary>
+    internal class AutoJobControlReviewViewModel : ShCheckBoxViewModelBase<AutoJobControlReviewViewModel>
+    {
+		/// <summary>
+		/// 表示更新
+		/// </summary>
+		/// <param name="callerEnum">呼出し元識別子</param>
+		public override void DisplayUpdate(CallerEnum callerEnum)
+		{
+			// Binds this check box to the shared AutoJobControlReview model.
+			SetModel(SingletonModelBase<Models.UserControlModels>.Instance.AutoJobControlReview);
+		}
+
+		/// <summary>
+		/// ストアするモデルの生成＆ストアのデータを更新する
+		/// </summary>
+		protected override void UpdateUserControlModels()
+		{
+			// Writes the edited model back to the shared store.
+			SingletonModelBase<Models.UserControlModels>.Instance.AutoJobControlReview = ShCheckBoxModel;
+		}
+	}
+}

@@ -1,0 +1,29 @@
+using CalraTec.V4Driver.Common.Constants;
+using CalraTec.V4Driver.Common.Models;
+using CalraTec.V4Driver.Common.Models.Base;
+using CalraTec.V4Driver.Common.ViewModels.Base;
+
+namespace CalraTec.V4Driver.Common.ViewModels.Controls
+{
+    /// <summary>
+    /// Text box with count for the OddY value, read from and written back to the shared store.
+    /// </summary>
+    internal class OddYViewModel : ShTextBoxWithCountViewModelBase<OddYViewModel>
+    {
+        #region 抽象メソッド化
+
+        //コントロール更新
+        public override void DisplayUpdate(CallerEnum callerEnum)
+        {
+            SetModel(SingletonModelBase<UserControlModels>.Instance.OddY);
+        }
+
+        //コントロールデータ更新
+        protected override void UpdateUserControlModels()
+        {
+            SingletonModelBase<UserControlModels>.Instance.OddY = ShTextBoxWithCountModel;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+namespace CalraTec.V4Driver.Common.ViewModels.Frames
+{
+    using CalraTec.V4Driver.Common.ViewModels.Base;
+
+    /// <summary>
+    ///     [画面パーツ/if] NavigationFrameのViewModel
+    /// </summary>
+    internal class NavigationFrameViewModel : FrameViewModelBase<NavigationFrameViewModel>
+    {
+    }
+}
