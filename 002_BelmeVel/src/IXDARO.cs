@@ -22,14 +22,13 @@ namespace BelmeVel
         {
         }
 
-        public static string GetString(string schemaName)
+        public static string GetString(string schemaName, string saffix)
         {
             string resText = string.Empty;
             try
             {
-                string saffix = GetSaffix();
-                // The key is the name, "_" and the suffix. For example, "Title" under ja-JP gives
-                // "Title_ja", and a null suffix gives "Title_".
+                // The key is the name, "_" and the suffix the caller passes. For example, "Title"
+                // with "ja" gives "Title_ja", and an empty suffix gives "Title_".
                 resText = BelmeVel.Properties.Resources.ResourceManager.GetString(schemaName + JOIN_CHAR + saffix);
                 // A missing or blank variant falls back to the unsuffixed default text.
                 if (string.IsNullOrWhiteSpace(resText))
