@@ -13,10 +13,16 @@ namespace PrinterExtensionLib
     public interface IPrintSchemaFeature : IPrintSchemaDisplayableElement
     {
         /// <summary>
+        /// XmlNode
+        /// </summary>
+        [DispId(10001)]
+        new object XmlNode { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+
+        /// <summary>
         /// Name
         /// </summary>
         [DispId(10002)]
-        string Name
+        new string Name
         {
             // Name and NamespaceUri together identify the feature; the same Name under another
             // namespace is a different feature.
@@ -29,7 +35,7 @@ namespace PrinterExtensionLib
         /// NamespaceUri
         /// </summary>
         [DispId(10003)]
-        string NamespaceUri
+        new string NamespaceUri
         {
             // The GetFeature and GetOption lookups default to the print schema keywords namespace,
             // so a feature in a private namespace needs its URI passed explicitly.
@@ -42,7 +48,7 @@ namespace PrinterExtensionLib
         /// DisplayName
         /// </summary>
         [DispId(10101)]
-        string DisplayName
+        new string DisplayName
         {
             // DisplayName is the localized label for the UI and should not be used as a lookup
             // key.
@@ -88,5 +94,15 @@ namespace PrinterExtensionLib
         /// </summary>
         [DispId(10604)]
         int DisplayUI { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    }
+
+    /// <summary>
+    /// tagPrintSchemaSelectionType
+    /// </summary>
+    [TypeIdentifier("91ce54ee-c67c-4b46-a4ff-99416f27a8bf", "PrinterExtensionLib.tagPrintSchemaSelectionType")]
+    public enum tagPrintSchemaSelectionType
+    {
+        PrintSchemaSelectionType_PickOne = 0,
+        PrintSchemaSelectionType_PickMany = 1
     }
 }

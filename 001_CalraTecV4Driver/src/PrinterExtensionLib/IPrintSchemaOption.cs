@@ -13,10 +13,21 @@ namespace PrinterExtensionLib
     public interface IPrintSchemaOption : IPrintSchemaDisplayableElement
     {
         /// <summary>
+        /// XmlNode
+        /// </summary>
+        [DispId(10001)]
+        new object XmlNode
+        {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.IUnknown)]
+            get;
+        }
+
+        /// <summary>
         /// Name
         /// </summary>
         [DispId(10002)]
-        string Name
+        new string Name
         {
             // Name and NamespaceUri form the key used to match this option against capabilities
             // and tickets.
@@ -29,7 +40,7 @@ namespace PrinterExtensionLib
         /// NamespaceUri
         /// </summary>
         [DispId(10003)]
-        string NamespaceUri
+        new string NamespaceUri
         {
             // Options defined by the driver may live outside the print schema keywords namespace.
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -41,7 +52,7 @@ namespace PrinterExtensionLib
         /// DisplayName
         /// </summary>
         [DispId(10101)]
-        string DisplayName
+        new string DisplayName
         {
             // DisplayName is the localized text shown to the user.
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -60,5 +71,25 @@ namespace PrinterExtensionLib
         /// </summary>
         [DispId(10202)]
         tagPrintSchemaConstrainedSetting Constrained { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+
+        /// <summary>
+        /// GetPropertyValue
+        /// </summary>
+        [DispId(10203)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        object GetPropertyValue([In][MarshalAs(UnmanagedType.BStr)] string bstrName, [In][MarshalAs(UnmanagedType.BStr)] string bstrNamespaceUri = "http://schemas.microsoft.com/windows/2003/08/printing/printschemakeywords");
+    }
+
+    /// <summary>
+    /// tagPrintSchemaConstrainedSetting
+    /// </summary>
+    [TypeIdentifier("91ce54ee-c67c-4b46-a4ff-99416f27a8bf", "PrinterExtensionLib.tagPrintSchemaConstrainedSetting")]
+    public enum tagPrintSchemaConstrainedSetting
+    {
+        PrintSchemaConstrainedSetting_None = 0,
+        PrintSchemaConstrainedSetting_PrintTicket = 1,
+        PrintSchemaConstrainedSetting_Admin = 2,
+        PrintSchemaConstrainedSetting_Device = 3
     }
 }

@@ -27,5 +27,11 @@ namespace PrinterExtensionLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IPrintSchemaOption GetAt([In] uint ulIndex);
+
+        /// <summary>
+        /// _NewEnum
+        /// </summary>
+        [DispId(-4)]
+        object _NewEnum { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 }

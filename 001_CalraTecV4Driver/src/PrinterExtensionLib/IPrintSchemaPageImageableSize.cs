@@ -13,10 +13,16 @@ namespace PrinterExtensionLib
     public interface IPrintSchemaPageImageableSize : IPrintSchemaElement
     {
         /// <summary>
+        /// XmlNode
+        /// </summary>
+        [DispId(10001)]
+        new object XmlNode { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+
+        /// <summary>
         /// Name
         /// </summary>
         [DispId(10002)]
-        string Name
+        new string Name
         {
             // Name and NamespaceUri identify the imageable size element within the capabilities
             // document.
@@ -29,7 +35,7 @@ namespace PrinterExtensionLib
         /// NamespaceUri
         /// </summary>
         [DispId(10003)]
-        string NamespaceUri
+        new string NamespaceUri
         {
             // NamespaceUri qualifies Name in the same way as it does for features and options.
             [MethodImpl(MethodImplOptions.InternalCall)]

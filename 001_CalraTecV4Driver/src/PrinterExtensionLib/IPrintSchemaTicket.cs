@@ -16,7 +16,7 @@ namespace PrinterExtensionLib
         /// XmlNode
         /// </summary>
         [DispId(10001)]
-        object XmlNode
+        new object XmlNode
         {
             // The XML document node comes back as a raw IUnknown. After editing it,
             // NotifyXmlChanged must be called so the ticket's cached view matches the XML.
@@ -24,6 +24,18 @@ namespace PrinterExtensionLib
             [return: MarshalAs(UnmanagedType.IUnknown)]
             get;
         }
+
+        /// <summary>
+        /// Name
+        /// </summary>
+        [DispId(10002)]
+        new string Name { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// NamespaceUri
+        /// </summary>
+        [DispId(10003)]
+        new string NamespaceUri { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 
         /// <summary>
         /// GetFeatureByKeyName

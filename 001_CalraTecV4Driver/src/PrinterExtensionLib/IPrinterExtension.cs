@@ -88,6 +88,12 @@ namespace PrinterExtensionLib
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.Interface)]
         IPrinterExtensionContext GetAt([In] uint ulIndex);
+
+        /// <summary>
+        /// _NewEnum
+        /// </summary>
+        [DispId(-4)]
+        object _NewEnum { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     /// <summary>
@@ -98,6 +104,30 @@ namespace PrinterExtensionLib
     [TypeIdentifier]
     public interface IPrinterExtensionEventArgs : IPrinterExtensionContext
     {
+        /// <summary>
+        /// PrinterQueue
+        /// </summary>
+        [DispId(11801)]
+        new PrinterQueue PrinterQueue { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// PrintSchemaTicket
+        /// </summary>
+        [DispId(11802)]
+        new IPrintSchemaTicket PrintSchemaTicket { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// DriverProperties
+        /// </summary>
+        [DispId(11803)]
+        new IPrinterPropertyBag DriverProperties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
+        /// <summary>
+        /// UserProperties
+        /// </summary>
+        [DispId(11804)]
+        new IPrinterPropertyBag UserProperties { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.Interface)] get; }
+
         /// <summary>
         /// BidiNotification
         /// </summary>
@@ -159,6 +189,29 @@ namespace PrinterExtensionLib
         /// </summary>
         [DispId(12007)]
         IntPtr WindowParent { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+    }
+
+    /// <summary>
+    /// IPrinterExtensionRequest
+    /// </summary>
+    [Guid("39843BF3-C4D2-41FD-B4B2-AEDBEE5E1900")]
+    [ComImport]
+    [TypeIdentifier]
+    public interface IPrinterExtensionRequest
+    {
+        /// <summary>
+        /// Cancel method
+        /// </summary>
+        [DispId(11901)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Cancel([In][MarshalAs(UnmanagedType.Error)] int hrStatus, [In][MarshalAs(UnmanagedType.BStr)] string bstrLogMessage);
+
+        /// <summary>
+        /// Complete method
+        /// </summary>
+        [DispId(11902)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        void Complete();
     }
 
     /// <summary>

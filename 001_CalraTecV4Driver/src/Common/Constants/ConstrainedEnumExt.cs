@@ -51,7 +51,7 @@ namespace CalraTec.V4Driver.Common.Constants
         /// <returns>
         /// ConstrainedEnum for schemaName
         /// </returns>
-        public static ConstrainedEnum GetEnum(string schemaName)
+        public static ConstrainedEnum GetEnum(this string schemaName)
         {
             var num = 0;
 

@@ -56,7 +56,7 @@ namespace CalraTec.V4Driver.Common.Constants
         /// <returns>
         /// 変換後の値
         /// </returns>
-        public static IsCheckedEnum ToIsCheckedEnum(bool? isChecked)
+        public static IsCheckedEnum ToIsCheckedEnum(this bool? isChecked)
         {
             // null and false both map to NON_CHECKED, so an indeterminate check state reads as
             // unchecked.

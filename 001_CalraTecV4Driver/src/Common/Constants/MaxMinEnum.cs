@@ -3,33 +3,6 @@ using CalraTec.V4Driver.Common.Managers;
 namespace CalraTec.V4Driver.Common.Constants
 {
     /// <summary>
-    /// MaxMin：MaxMin列挙
-    /// </summary>
-    internal enum MaxMinEnum
-    {
-        /// <summary>
-        /// 初期値
-        /// </summary>
-        INIT,
-        /// <summary>
-        /// MaxValueInch
-        /// </summary>
-        MAX_VALUE_INCH,
-        /// <summary>
-        /// MaxValueMilli
-        /// </summary>
-        MAX_VALUE_MILLI,
-        /// <summary>
-        /// MinValueInch
-        /// </summary>
-        MIN_VALUE_INCH,
-        /// <summary>
-        /// MinValueMilli
-        /// </summary>
-        MIN_VALUE_MILLI
-    }
-
-    /// <summary>
     /// Each table is indexed by the enum's numeric value, so entries must stay in the same order as
     /// MaxMinEnum members.
     /// </summary>

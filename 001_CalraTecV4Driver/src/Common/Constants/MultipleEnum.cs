@@ -3,25 +3,6 @@ using CalraTec.V4Driver.Common.Managers;
 namespace CalraTec.V4Driver.Common.Constants
 {
 	/// <summary>
-	/// Multiple列挙
-	/// </summary>
-	internal enum MultipleEnum
-    {
-        /// <summary>
-        /// 初期値
-        /// </summary>
-        INIT,
-		/// <summary>
-		/// Multiple
-		/// </summary>
-		MULTIPLE_INCH,
-		/// <summary>
-		/// Multiple
-		/// </summary>
-		MULTIPLE_MILLI
-	}
-
-	/// <summary>
 	/// The schema name and tuple arrays are both indexed by MultipleEnum's value and must keep the
 	/// member order.
 	/// </summary>

@@ -3,37 +3,6 @@ using CalraTec.V4Driver.Common.Managers;
 namespace CalraTec.V4Driver.Common.Constants
 {
     /// <summary>
-    /// NameSpace列挙
-    /// </summary>
-    internal enum NameSpaceEnum
-    {
-        /// <summary>
-        /// 初期値
-        /// </summary>
-        INIT,
-        /// <summary>
-        /// NameSpace
-        /// </summary>
-        NSPSF,
-        /// <summary>
-        /// NameSpace
-        /// </summary>
-        NSXSI,
-        /// <summary>
-        /// NameSpace
-        /// </summary>
-        NSXSD,
-        /// <summary>
-        /// NameSpace
-        /// </summary>
-        NS0000,
-        /// <summary>
-        /// NameSpace
-        /// </summary>
-        NSPSK
-    }
-
-    /// <summary>
     /// Lookups index NameSpaceEnums directly by the enum value, so the position of each string
     /// decides what each member returns.
     /// </summary>

@@ -130,7 +130,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="micro">ミクロン</param>
         /// <param name="unit">単位</param>
         /// <returns>変換後単位</returns>
-        public static string ConvertFromMicron(string micro, UnitEnum unit, int order = 0)
+        public static string ConvertFromMicron(this string micro, UnitEnum unit, int order = 0)
         {
             // Empty or whitespace input yields an empty string rather than "0".
             string result = "";
@@ -180,7 +180,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="micro">ミクロン</param>
         /// <param name="unit">単位</param>
         /// <returns>変換後単位</returns>
-        public static string ConvertFromMicronFloor(string micro, UnitEnum unit, int order = 0)
+        public static string ConvertFromMicronFloor(this string micro, UnitEnum unit, int order = 0)
         {
             string result = "";
 
@@ -230,7 +230,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="str">値</param>
         /// <param name="unit">単位</param>
         /// <returns>単位変換後値</returns>
-        public static double ConvertToMicron(string str, UnitEnum unit)
+        public static double ConvertToMicron(this string str, UnitEnum unit)
         {
             double result = 0;
 
@@ -274,7 +274,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="numerator">分子</param>
         /// <param name="denominator">分母</param>
         /// <returns>結果</returns>
-        public static double Division(double numerator, double denominator)
+        public static double Division(this double numerator, double denominator)
         {
             double result = 0;
 

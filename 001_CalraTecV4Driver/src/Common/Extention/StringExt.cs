@@ -294,7 +294,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="returnStr"></param>
         /// <param name="strs"></param>
         /// <returns>True.フォーマット成功 False.フォーマット失敗</returns>
-        public static bool Format(string format, out string returnStr, params string[] strs)
+        public static bool Format(this string format, out string returnStr, params string[] strs)
         {
             bool ret = false;
             returnStr = string.Empty;
@@ -357,7 +357,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="oldStr"></param>
         /// <param name="newStr"></param>
         /// <returns></returns>
-        public static string Replace(string str, int startIndex, string oldStr, string newStr)
+        public static string Replace(this string str, int startIndex, string oldStr, string newStr)
         {
             // Copies the first startIndex characters, writes newStr, then the rest after oldStr's
             // length; oldStr's text itself is not checked against str.
@@ -389,7 +389,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// A count of -1 or 0 never equals the counter, so every occurrence is replaced; a positive
         /// count limits replacements to that many.
         /// </summary>
-        public static string Replace(string str, string oldStr, string newStr, int count = -1)
+        public static string Replace(this string str, string oldStr, string newStr, int count = -1)
         {
             string result = string.Empty;
 
@@ -572,7 +572,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="text">文字列</param>
         /// <param name="mode">入力モード</param>
         /// <returns>True：パターン類似 False：パターン類似でない</returns>
-        public static bool Validate(string text, InputMode mode = InputMode.ALL)
+        public static bool Validate(this string text, InputMode mode = InputMode.ALL)
         {
             bool ret = true;
 
@@ -611,7 +611,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="text">文字列</param>
         /// <param name="mode">入力モード</param>
         /// <returns>True：パターン類似 False：パターン類似でない</returns>
-        public static bool Validate(string text, string asteriskChar, InputMode mode = InputMode.ALL)
+        public static bool Validate(this string text, string asteriskChar, InputMode mode = InputMode.ALL)
         {
             bool ret = true;
 
@@ -843,7 +843,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="schema">schema</param>
         /// <param name="schemas">分離した結果[tag,namespace]</param>
         /// <returns>True:分離成功 False:分離失敗</returns>
-        public static bool SplitSchema(string schema, out string[] schemas)
+        public static bool SplitSchema(this string schema, out string[] schemas)
         {
             bool result = false;
 
@@ -868,7 +868,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string[] SplitNewLine(string str)
+        public static string[] SplitNewLine(this string str)
         {
             try
             {
@@ -984,7 +984,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// </summary>
         /// <param name="thisString"></param>
         /// <returns></returns>
-        public static string RemoveNamespace(string thisString)
+        public static string RemoveNamespace(this string thisString)
         {
             string result = string.Empty;
 
@@ -1010,7 +1010,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="replaceString"></param>
         /// <param name="indexs"></param>
         /// <returns></returns>
-        public static string ReplaceElements(string masterString, string replaceString, params int[] indexs)
+        public static string ReplaceElements(this string masterString, string replaceString, params int[] indexs)
         {
             string result = masterString;
 
@@ -1097,7 +1097,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// <param name="directoryPath">ファイルディレクトリパス</param>
         /// <param name="fileName">ファイル名</param>
         /// <returns>ファイルフルパス</returns>
-        public static string CreateFilePath(string directoryPath, string fileName)
+        public static string CreateFilePath(this string directoryPath, string fileName)
         {
             string result = string.Empty;
 

@@ -1,4 +1,3 @@
-using CalraTec.V4Driver.Common.Builder;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.Managers.Base;
@@ -8,6 +7,7 @@ using CalraTec.V4Driver.PrinterExtension.Models;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {
@@ -386,7 +386,7 @@ namespace CalraTec.V4Driver.Common.Managers
                 _DriverType = DriverTypeExt.GetEnum(applicationPrefix);
 
                 // DriverTypeが設定できた
-                if (_DriverType != DriverType.INVALID)
+                if (_DriverType != DriverType.INIT)
                 {
                     // Logged only when a valid type was resolved.
                     LogManager.Log("DriverType", DriverTypeExt.GetString(_DriverType), LogEnum.INFO, 1);
@@ -410,7 +410,7 @@ namespace CalraTec.V4Driver.Common.Managers
             {
                 // PRIN is treated the same as unset, so this is true only for the other driver
                 // types.
-                case DriverType.INVALID:
+                case DriverType.INIT:
                 case DriverType.PRIN:
                     break;
                 default:

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 
 using CalraTec.V4Driver.Common;
 using CalraTec.V4Driver.Common.Managers.Base;
-using CalraTec.V4Driver.Common.Builder;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.Managers;

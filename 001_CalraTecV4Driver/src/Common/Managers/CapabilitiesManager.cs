@@ -10,7 +10,7 @@ using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode.Base;
-using CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
+using static CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

@@ -88,17 +88,17 @@ namespace CalraTec.V4Driver.Common.Managers
             try
             {
                 //AES暗号化クラス
-                var aesCryptgraphy = new AesCryptgraphy();
+                var aesCryptgraphy = CryptionDllManager.Instance;
                 //AES暗号化キー
                 var pszSeed = SEED;
                 //入力バイトデータ
-                var pbyData = System.Text.Encoding.Unicode.GetBytes(plainText);
+                var pbyData = System.Text.Encoding.Unicode.GetBytes(plainText + "\0");
                 //出力バイトデータのサイズ(00ではじめてサイズをもらうのはAES暗号化DLLでそういう仕様のため)
                 uint puiEnclen = 0;
                 // The native call is made twice: first with a null output buffer so it only
                 // reports the needed size in puiEnclen, then with a buffer of that size. A nonzero
                 // return on the sizing call is treated as failure.
-                if (aesCryptgraphy.Encoded_AES(pszSeed, pbyData, null, ref puiEnclen) != 0)
+                if (aesCryptgraphy.Encode_AES(pszSeed, pbyData, null, ref puiEnclen) != 0)
                 {
                     //ログ書き込み(00 暗号化)
                     LogManager.Log(LogMessage.MSG113);
@@ -110,7 +110,7 @@ namespace CalraTec.V4Driver.Common.Managers
                 var pbyEnc = new byte[puiEnclen];
                 // On the second call a return below 1 is failure, so success here is the opposite
                 // sign from the sizing call; do not unify the two checks.
-                if (aesCryptgraphy.Encoded_AES(pszSeed, pbyData, pbyEnc, ref puiEnclen) < 1)
+                if (aesCryptgraphy.Encode_AES(pszSeed, pbyData, pbyEnc, ref puiEnclen) < 1)
                 {
                     //ログ書き込み(00 暗号化)
                     LogManager.Log(LogMessage.MSG113);
@@ -205,7 +205,7 @@ namespace CalraTec.V4Driver.Common.Managers
             try
             {
                 //AES暗号化クラス
-                var aesCryptography = new AesCryptgraphy();
+                var aesCryptography = CryptionDllManager.Instance;
                 //変数
                 var seed = SEED;
                 // Stored values are Base64 of the cipher bytes; a value that is not valid Base64

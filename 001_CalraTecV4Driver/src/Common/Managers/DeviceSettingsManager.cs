@@ -5,6 +5,7 @@ using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

@@ -12,6 +12,7 @@ using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels.Controls;
 using CalraTec.V4Driver.Common.ViewModels.Dialogs;
 using CalraTec.V4Driver.PrinterExtension.Views.Dialogs;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

@@ -12,6 +12,7 @@ using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Constants.SchemaName;
+using ShButtonWithCheckBoxModelExt = CalraTec.V4Driver.Common.Models.Controls.ShButtonWithCheckBoxModelExt;
 
 namespace CalraTec.V4Driver.Common.Managers
 {
@@ -1868,7 +1869,7 @@ namespace CalraTec.V4Driver.Common.Managers
             MediaSizeSN selectedSchemaName = MediaSizeSN.INIT;
             // With Zoom off the full list is restored, SAOS included, and SAOS becomes the default
             // choice.
-            if (zoomEnum == IsCheckedEnum.NON_ACTIVE)
+            if (zoomEnum == IsCheckedEnum.NON_CHECKED)
             {
                 OutputSize.ResetItemSources();
                 selectedSchemaName = MediaSizeSN.SAOS;
@@ -1974,7 +1975,7 @@ namespace CalraTec.V4Driver.Common.Managers
             var zoomEnum = Zoom.CheckBox_IsChecked;
             // The Zoom option is set from the output size only while Zoom is off; a checked Zoom
             // keeps its own option.
-            if (zoomEnum == IsCheckedEnum.NON_ACTIVE)
+            if (zoomEnum == IsCheckedEnum.NON_CHECKED)
             {
                 var mediaSizeSNOutput = MediaSizeSNExt.GetEnum(OutputSize.GetSelectedSchemaName());
 

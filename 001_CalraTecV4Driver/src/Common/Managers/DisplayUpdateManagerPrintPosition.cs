@@ -4,12 +4,6 @@ using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
-using CalraTec.V4Driver.Common.Models.UserModels.Elements;
-using CalraTec.V4Driver.Common.Models.UserModels.Factories;
-using CalraTec.V4Driver.Common.Models.UserModels.Printers.PrinterInfomation;
-using CalraTec.V4Driver.Common.Models.UserModels.Printers.PrinterInfomation.Constants;
-using CalraTec.V4Driver.Common.Models.UserModels.Printers.PrinterInfomation.ControlItems;
-using CalraTec.V4Driver.Common.Utilities;
 using System;
 using System.Text;
 

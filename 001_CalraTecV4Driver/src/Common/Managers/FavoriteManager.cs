@@ -11,8 +11,8 @@ using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
-using CalraTec.V4Driver.Common.Utilities;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

@@ -1,8 +1,5 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Constants.Images;
-using CalraTec.V4Driver.Common.Constants.IPPConstants;
-using CalraTec.V4Driver.Common.Constants.Models;
-using CalraTec.V4Driver.Common.Constants.Schemas;
 using CalraTec.V4Driver.Common.Constants.SchemaName;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;

@@ -110,10 +110,23 @@ namespace CalraTec.V4Driver.Common.Managers
         }
 
         /// <summary>
+        /// ログ出力(出力レベル指定)
+        /// </summary>
+        public static void Log(Tuple<LogEnum, string> MSG000, LogEnum logEnum
+            , int offset = 0,
+            [CallerMemberName] string callerMemberName = "",
+             [CallerFilePath] string callerFilePath = "",
+             [CallerLineNumber] int callerLineNumber = 0)
+        {
+            // The message text is written under the level given here instead of the tuple's own.
+            Log(Tuple.Create(logEnum, MSG000.Item2), offset, callerMemberName, callerFilePath, callerLineNumber);
+        }
+
+        /// <summary>
         /// ログ出力
         /// </summary>
         public static void Log(string message
-            , LogEnum logEnum
+            , LogEnum logEnum = LogEnum.INFO
             , int offset = 0,
             [CallerMemberName] string callerMemberName = "",
              [CallerFilePath] string callerFilePath = "",
@@ -134,7 +147,7 @@ namespace CalraTec.V4Driver.Common.Managers
         /// </summary>
         public static void Log(string message
             , string subMessage
-            , LogEnum logEnum
+            , LogEnum logEnum = LogEnum.INFO
             , int offset = 1,
             [CallerMemberName] string callerMemberName = "",
              [CallerFilePath] string callerFilePath = "",

@@ -6,8 +6,7 @@ using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
-using CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
-using CalraTec.V4Driver.Debug.Managers;
+using static CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
 using CalraTec.V4Driver.PrinterExtension.Managers;
 
 namespace CalraTec.V4Driver.Common.Managers

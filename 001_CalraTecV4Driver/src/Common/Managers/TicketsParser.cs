@@ -1,7 +1,7 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode.Base;
-using CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
+using static CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -3,7 +3,6 @@
 using System.Windows;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Models;
-using CalraTec.V4Driver.Common.Resources;
 
 #endregion
 

@@ -6,11 +6,12 @@ using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
+using CalraTec.V4Driver.Common.Models.PrinterExtensionNode.Base;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Xml.Linq;
-using static CalraTec.V4Driver.Common.Constants.SchemaName;
+using CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {
@@ -97,7 +98,7 @@ namespace CalraTec.V4Driver.Common.Managers
             LogManager.Log_END(LogMessage.MSG065);
 
             LogManager.Log_START(LogMessage.MSG066);
-            foreach (Node stackNode in _PrintCapabilitiesNode.ParameterDefs)
+            foreach (NodeBase stackNode in _PrintCapabilitiesNode.ParameterDefs)
             {
                 // Every entry in ParameterDefs is cast to ParameterDefNode, so a node of any other
                 // type throws here and stops the whole conversion.
@@ -2126,9 +2127,9 @@ namespace CalraTec.V4Driver.Common.Managers
             ShComboBoxModel nupModel = _UserControlModels.NUp;
             ShComboBoxModel nupOrderModel = _UserControlModels.NUpOrder;
             ShComboBoxModel prezentationModel = _UserControlModels.PresentationDirection;
-            ShComboBoxModel frameBorderModel = _UserControlModels.FrameBorder;
-            ShComboBoxModel expectFirstModel = _UserControlModels.ExceptFirst;
-            ShComboBoxModel expectMagnification = _UserControlModels.Magnification;
+            ShCheckBoxModel frameBorderModel = _UserControlModels.FrameBorder;
+            ShCheckBoxModel expectFirstModel = _UserControlModels.ExceptFirst;
+            ShCheckBoxModel expectMagnification = _UserControlModels.Magnification;
 
             // N-up, NUp order and presentation direction only work together, so if any of them was
             // not created all three are hidden along with the dependent frame border, except-first

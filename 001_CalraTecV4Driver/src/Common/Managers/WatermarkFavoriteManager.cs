@@ -7,6 +7,7 @@ using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.Managers.Base;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {
@@ -884,7 +885,7 @@ namespace CalraTec.V4Driver.Common.Managers
             model.CheckBox_IsChecked = isCheckedEnum;
             switch (isCheckedEnum)
             {
-                case IsCheckedEnum.UNCHECKED:
+                case IsCheckedEnum.NON_CHECKED:
                     model.TicketsFeatureNode.SelectedOption = model.OffOption.Clone();
                     break;
                 case IsCheckedEnum.CHECKED:

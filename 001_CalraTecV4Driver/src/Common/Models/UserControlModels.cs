@@ -1,5 +1,4 @@
 using CalraTec.V4Driver.Common.Constants;
-using CalraTec.V4Driver.Common.Exceptions;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
@@ -7,6 +6,7 @@ using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using ShButtonWithCheckBoxModelExt = CalraTec.V4Driver.Common.Models.Controls.ShButtonWithCheckBoxModelExt;
 
 namespace CalraTec.V4Driver.Common.Models
 {

@@ -87,6 +87,17 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug
         }
 
         /// <summary>
+        /// schemaName is ignored; the whole driver property bag file is written.
+        /// </summary>
+        public Stream GetWriteStreamPropertyBagDriver(string schemaName)
+        {
+            var fileBase = SingletonModelBase<Models.Configuration>.Instance.DriverPropertyBag;
+            var fm = new FileManager();
+            fm.SyncCreateWriteStream(fileBase);
+            return fm.WriteStream;
+        }
+
+        /// <summary>
         /// Returns true only when parsing produced a node; on a missing file or a parse failure the
         /// out value is null and false is returned.
         /// </summary>
@@ -155,6 +166,17 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug
             var fm = new FileManager();
             fm.SyncCreateReadStream(fileBase);
             return fm.ReadStream;
+        }
+
+        /// <summary>
+        /// schemaName is ignored; the whole queue property bag file is written.
+        /// </summary>
+        public Stream GetWriteStreamPropertyBagQueue(string schemaName)
+        {
+            var fileBase = SingletonModelBase<Models.Configuration>.Instance.QueuePropertyBag;
+            var fm = new FileManager();
+            fm.SyncCreateWriteStream(fileBase);
+            return fm.WriteStream;
         }
 
         public Boolean ParsePropertyBagQueue(out PropertyBagNode propertyBagNode)
@@ -226,6 +248,17 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug
             var fm = new FileManager();
             fm.SyncCreateReadStream(fileBase);
             return fm.ReadStream;
+        }
+
+        /// <summary>
+        /// schemaName is ignored; the whole user property bag file is written.
+        /// </summary>
+        public Stream GetWriteStreamPropertyBagUser(string schemaName)
+        {
+            var fileBase = SingletonModelBase<Models.Configuration>.Instance.UserPropertyBag;
+            var fm = new FileManager();
+            fm.SyncCreateWriteStream(fileBase);
+            return fm.WriteStream;
         }
 
         public Boolean ParsePropertyBagUser(out PropertyBagNode propertyBagNode)

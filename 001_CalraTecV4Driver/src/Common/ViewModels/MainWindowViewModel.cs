@@ -3,7 +3,7 @@ using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
-using CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
+using static CalraTec.V4Driver.Common.ReleaseDebug.SwitchManager;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels.Dialogs;
 using CalraTec.V4Driver.Common.ViewModels.Frames;

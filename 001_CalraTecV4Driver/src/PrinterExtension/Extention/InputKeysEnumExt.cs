@@ -1,6 +1,5 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
-using CalraTec.V4Driver.Common.Utility;
 using System;
 using System.Collections.Generic;
 using System.Windows.Input;

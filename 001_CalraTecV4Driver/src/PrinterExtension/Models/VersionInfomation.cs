@@ -1,4 +1,3 @@
-using CalraTec.V4Driver.Common.Base;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
 using System.Xml;

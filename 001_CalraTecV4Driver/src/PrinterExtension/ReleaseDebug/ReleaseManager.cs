@@ -1,4 +1,3 @@
-using CalraTec.V4Driver.Common.Base;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.Managers;
@@ -22,6 +21,7 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Interop;
 using System.Xml.Linq;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
 {
@@ -99,7 +99,7 @@ namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
         /// </summary>
         /// <param name="schemaName">要求するスキーマ名</param>
         /// <returns>書き込みストリーム</returns>
-        private Stream GetWriteStreamPropertyBagDriverForDriver(string schemaName)
+        public Stream GetWriteStreamPropertyBagDriver(string schemaName)
         {
             return _PrinterExtensionEventArgs.DriverProperties.GetWriteStream(schemaName);
         }
@@ -165,7 +165,7 @@ namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
         /// </summary>
         /// <param name="schemaName">要求するスキーマ名</param>
         /// <returns>書き込みストリーム</returns>
-        private Stream GetWriteStreamPropertyBagQueueForDriver(string schemaName)
+        public Stream GetWriteStreamPropertyBagQueue(string schemaName)
         {
             return _PrinterExtensionEventArgs.Queue.GetProperties().GetWriteStream(schemaName);
         }
@@ -265,7 +265,7 @@ namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
         /// <returns>読み込みストリーム</returns>
         public Stream GetReadStreamPropertyBagUser(string schemaName)
         {
-            return _PrinterExtensionEventArgs.UserProperties.GetReadStream("");
+            return _PrinterExtensionEventArgs.UserProperties.GetReadStream(schemaName);
         }
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
         /// </summary>
         /// <param name="schemaName">要求するスキーマ名</param>
         /// <returns>書き込みストリーム</returns>
-        private Stream GetWriteStreamPropertyBagUserForDriver(string schemaName)
+        public Stream GetWriteStreamPropertyBagUser(string schemaName)
         {
             return _PrinterExtensionEventArgs.UserProperties.GetWriteStream(schemaName);
         }

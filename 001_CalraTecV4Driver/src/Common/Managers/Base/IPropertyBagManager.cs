@@ -37,6 +37,6 @@ namespace CalraTec.V4Driver.Common.Managers.Base
         /// モデルに変換する
         /// </summary>
         /// <returns></returns>
-        bool Parse(out PrinterExtensionNode.PropertyBagNode propertyBagNode);
+        bool Parse(out Models.PrinterExtensionNode.PropertyBagNode propertyBagNode);
     }
 }

@@ -109,19 +109,19 @@ namespace CalraTec.V4Driver.Common.Managers.Base
         public bool Write(Stream writeStream, XElement xElement)
         {
             // INFO_LOG 開始
-            LogManager.Log_START(Constants.LogMessage.MSG105, Level: 0);
+            LogManager.Log_START(Constants.LogMessage.MSG105, offset: 0);
             bool result = false;
 
             // A null stream or a null element is logged and reported as false instead of throwing.
             // Nothing is written in either case.
             if (object.Equals(writeStream, null))
             {
-                LogManager.Log(Constants.LogMessage.MSG021, Level: 0);
+                LogManager.Log(Constants.LogMessage.MSG021, offset: 0);
                 LogManager.Log("Stream", "Null", LogEnum.ERROR, 1);
             }
             else if (object.Equals(xElement, null))
             {
-                LogManager.Log(Constants.LogMessage.MSG021, Level: 0);
+                LogManager.Log(Constants.LogMessage.MSG021, offset: 0);
                 LogManager.Log("XElement", "Null", LogEnum.ERROR, 1);
             }
             else
@@ -133,7 +133,7 @@ namespace CalraTec.V4Driver.Common.Managers.Base
             }
 
             // INFO_LOG 終了
-            LogManager.Log_END(Constants.LogMessage.MSG105, result.ToString(), Level: 0);
+            LogManager.Log_END(Constants.LogMessage.MSG105, result.ToString(), offset: 0);
             return result;
         }
 

@@ -1,5 +1,4 @@
 using CalraTec.V4Driver.Common.Extention;
-using CalraTec.V4Driver.Common.Layout;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models.Base;
 using System;

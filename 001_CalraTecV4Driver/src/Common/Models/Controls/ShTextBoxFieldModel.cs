@@ -2,7 +2,6 @@ using System.ComponentModel;
 
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Constants;
-using CalraTec.V4Driver.Common.Models.Nodes;
 
 namespace CalraTec.V4Driver.Common.Models.Controls
 {

@@ -1,6 +1,5 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Models.Base;
-using CalraTec.V4Driver.Common.Utils;
 using System;
 using System.ComponentModel;
 

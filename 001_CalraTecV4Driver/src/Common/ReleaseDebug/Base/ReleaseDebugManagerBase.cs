@@ -1,6 +1,5 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Constants.SchemaName;
-using CalraTec.V4Driver.Common.Exceptions;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Managers.DisplayUpdateManagers;
@@ -15,6 +14,7 @@ using System.Printing;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Xml.Linq;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.ReleaseDebug.Base {
     /// <summary>

@@ -2,24 +2,10 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
 {
     using System.Windows;
     using CalraTec.V4Driver.Common.Constants;
-    using CalraTec.V4Driver.Common.Extentions;
-    using CalraTec.V4Driver.Common.Helpers;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Common;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Extentions;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Helpers;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Managers;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Models;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Models.Base;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Services.Base;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Services.Editor;
-    using CalraTec.V4Driver.Common.InfrastructureDll.Services.PrinterIni;
-    using CalraTec.V4Driver.Common.InfrastructureDll.ViewModels;
-    using CalraTec.V4Driver.Common.Literals;
     using CalraTec.V4Driver.Common.Managers;
     using CalraTec.V4Driver.Common.Models;
     using CalraTec.V4Driver.Common.Models.Base;
     using CalraTec.V4Driver.Common.Models.Controls;
-    using CalraTec.V4Driver.Common.Services;
     using CalraTec.V4Driver.Common.ViewModels.Base;
     using CalraTec.V4Driver.Common.ViewModels.Controls;
     using CalraTec.V4Driver.Common.ViewModels.Dialogs;

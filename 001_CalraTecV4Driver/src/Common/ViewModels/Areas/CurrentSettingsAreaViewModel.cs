@@ -1,7 +1,6 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Constants.SchemaName;
 using CalraTec.V4Driver.Common.Extention;
-using CalraTec.V4Driver.Common.IF;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;
@@ -9,7 +8,6 @@ using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode.Base;
-using CalraTec.V4Driver.Common.Utility;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,4 +1,4 @@
-using static CalraTec.V4Driver.Common.Constants.SchemaName;
+using CalraTec.V4Driver.Common.Constants.SchemaName;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;

@@ -5,7 +5,7 @@ using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.ViewModels.Base;
-using static CalraTec.V4Driver.Common.Constants.SchemaName;
+using CalraTec.V4Driver.Common.Constants.SchemaName;
 using static CalraTec.V4Driver.Common.Constants.PaperOrientationEnum;
 using static CalraTec.V4Driver.Common.Constants.ViewModelPropertyName;
 using static CalraTec.V4Driver.Common.Managers.ImageManagerPaper;
@@ -232,7 +232,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
                 }
 
                 // 方向モデル取得
-                PaperOrientationEnumExt.GetPaperOriantation(nUpSN, shOrientationSN, bookletSN, out paperOrientationEnum, isPortraitView: false);
+                PaperOrientationEnumExt.GetPaperOriantation(nUpSN, shOrientationSN, bookletSN, out paperOrientationEnum, nUpFlag: false);
 
                 // 出力用紙選択（余白シフト用）
                 iManagerPaper.SelectIndexMarginShiftOutputPaper(paperOrientationEnum, out selectIndex);
@@ -299,7 +299,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
                         bookletSN,
                         shOrientationSN,
                         paperOrientationEnum,
-                        out selectIndex, isPortraitView: false))
+                        out selectIndex, bookletFlag: false))
                 {
                     // 戻り値
                     result = true;

@@ -1,16 +1,15 @@
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Constants.SchemaName;
-using CalraTec.V4Driver.Common.Functions;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
-using CalraTec.V4Driver.Common.Models.Controls.Nodes;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using System.Collections.Generic;
 using System.Windows.Media;
+using ShButtonWithCheckBoxModelExt = CalraTec.V4Driver.Common.Models.Controls.ShButtonWithCheckBoxModelExt;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Areas
 {

@@ -8,6 +8,7 @@ using System.Text;
 using System.Windows.Media;
 using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.ViewModels.Base;
+using DisplayUpdateManagers = CalraTec.V4Driver.Common.Managers.DisplayUpdateManagers;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Areas
 {

@@ -1,9 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Windows;
-using CalraTec.V4Driver.Common.Constants.Xml;
 using CalraTec.V4Driver.Common.Managers.Base;
-using CalraTec.V4Driver.Common.Managers.Dialogs;
-using CalraTec.V4Driver.Common.Managers.Xml;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.ViewModels.Base;

@@ -5,7 +5,6 @@ using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Constants;
-using CalraTec.V4Driver.Common.Constants.Xml;
 using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;

@@ -33,6 +33,14 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
 
         #region // 共通処理
 
+        /// <summary>
+        /// ユーザーコントロールのModel
+        /// </summary>
+        protected static Models.UserControlModels UserControlModels
+        {
+            get { return Models.UserControlModels.Instance; }
+        }
+
         #endregion
 
         #region // ユーザーコントロール設定メソッド

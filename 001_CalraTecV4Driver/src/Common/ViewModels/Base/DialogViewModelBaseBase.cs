@@ -18,7 +18,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
         /// <summary>
         /// ダイアロググルーブモデル.
         /// </summary>
-        protected Dialogs _Dialogs;
+        protected Models.Dialogs _Dialogs;
 
         /// <summary>
         /// ダイアログモデル.

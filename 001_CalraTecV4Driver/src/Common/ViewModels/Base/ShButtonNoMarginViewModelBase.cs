@@ -82,7 +82,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
             _ShButtonNoMarginModel = model;
 
             // On failure the model field is still replaced but the displayed content is not.
-            if (!SetModel(model))
+            if (!SetModel<ShButtonNoMarginModel>(model))
             {
                 LogManager.Log(LogMessage.MSG175, 1);
             }

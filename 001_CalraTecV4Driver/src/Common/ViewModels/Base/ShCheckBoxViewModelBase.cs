@@ -101,7 +101,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
             bool result = false;
             _ShCheckBoxModel = model;
 
-            if (!SetModel(model))
+            if (!SetModel<ShCheckBoxModel>(model))
             {
                 LogManager.Log(LogMessage.MSG175, 1);
             }

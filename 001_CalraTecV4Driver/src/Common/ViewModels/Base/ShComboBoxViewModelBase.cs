@@ -8,6 +8,7 @@ using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Base
 {
@@ -355,7 +356,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
                 // ******************************
                 // Visible 表示する
                 // ******************************
-                case VisibilityEnum.VISIBLE:
+                case VisibilityEnum.Visible:
                     // 選択されたComboBoxのItemIdから用紙情報(media_sizes_default.json)のレコードを取得する。
                     var targetMediaSizeSN = SchemaName.MediaSizeSNExt.GetEnum(model.SelectedItemSource.Id);
                     // The unit is taken from the media record and written back into the model, so

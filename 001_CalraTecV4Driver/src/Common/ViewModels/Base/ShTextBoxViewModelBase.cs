@@ -191,7 +191,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
             }
             else
             {
-                LogManager.Log(LogMessage.MSG175, Constants.LogLevel.INFO);
+                LogManager.Log(LogMessage.MSG175, LogEnum.INFO);
             }
 
             LogManager.Log_END(LogMessage.MSG174, isSuccess.ToString());
@@ -229,7 +229,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
 
             if (!CheckCreateStatus<ShTextBoxModel>(_ShTextBoxModel))
             {
-                LogManager.Log(LogMessage.MSG175, Constants.LogLevel.INFO);
+                LogManager.Log(LogMessage.MSG175, LogEnum.INFO);
             }
             else
             {

@@ -77,7 +77,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
             }
             else
             {
-                LogManager.Log(LogMessage.MSG175, Constants.LogLevel.INFO);
+                LogManager.Log(LogMessage.MSG175, LogEnum.INFO);
             }
 
             LogManager.Log_END(LogMessage.MSG174, isSuccess.ToString());
@@ -109,15 +109,15 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
 
             if (!CheckCreateStatus<ShCheckBoxModel>(_ShCheckBoxModel))
             {
-                LogManager.Log(LogMessage.MSG175, Constants.LogLevel.INFO);
+                LogManager.Log(LogMessage.MSG175, LogEnum.INFO);
             }
             else if (!CheckCreateStatus<ShTextBoxModel>(_ShTextBoxModel))
             {
-                LogManager.Log(LogMessage.MSG175, Constants.LogLevel.INFO);
+                LogManager.Log(LogMessage.MSG175, LogEnum.INFO);
             }
             else if (!UpdateSelected(text, isCheckedEnum))
             {
-                LogManager.Log(LogMessage.MSG175, Constants.LogLevel.INFO);
+                LogManager.Log(LogMessage.MSG175, LogEnum.INFO);
             }
             else
             {

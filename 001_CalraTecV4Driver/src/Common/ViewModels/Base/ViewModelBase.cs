@@ -59,6 +59,11 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base
 		protected string VIEW_MODEL_NAME;
 
         /// <summary>
+        /// リソース管理
+        /// </summary>
+        internal static readonly ResourcesManager VIEW_MODEL_RESOURCE_MANAGER = ResourcesManager.Instance;
+
+        /// <summary>
         /// 環境設定レイアウトモデル
         /// </summary>
         protected ConfigurationLayout _ConfigurationLayout = ConfigurationLayout.Instance;

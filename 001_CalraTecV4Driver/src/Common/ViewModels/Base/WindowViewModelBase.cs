@@ -1,5 +1,4 @@
 using CalraTec.V4Driver.Common.Constants;
-using CalraTec.V4Driver.Common.Utility;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Base
 {

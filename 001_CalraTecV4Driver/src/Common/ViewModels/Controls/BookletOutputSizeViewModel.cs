@@ -38,7 +38,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Controls
         public override void Defaults(CallerEnum callerEnum)
         {
             // Hidden controls keep their values; only a visible combo box is reset to defaults.
-            if (_Visibility == System.Windows.Visibility.Visible)
+            if (_Visibility == VisibilityEnum.Visible)
             {
                 //ユーザー値のリセット
                 _ShComboBoxModel.ResetItemSources(null);

@@ -8,6 +8,7 @@ using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using CalraTec.V4Driver.Common.ViewModels.Base;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Controls
 {

@@ -4,6 +4,7 @@ using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.ViewModels.Base;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Controls
 {

@@ -6,6 +6,7 @@ using CalraTec.V4Driver.Common.ViewModels.Areas;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels.Dialogs;
 using CalraTec.V4Driver.Common.ViewModels.Tabs;
+using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Frames
 {
@@ -180,7 +181,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Frames
                         CustomTabViewModel_Dialog.Instance.Defaults(callerEnum);
                         return;
 
-                    case SchemaName.PrintPositionSN.NORMAL:
+                    case SchemaName.PrintPositionSN.INIT:
                     default:
                         return;
                 }

@@ -3,8 +3,6 @@ using System.Runtime.CompilerServices;
 
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Models;
-using CalraTec.V4Driver.Common.UserControls.Button;
-using CalraTec.V4Driver.Common.Utilities;
 using CalraTec.V4Driver.Common.ViewModels.Areas;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels.Dialogs;

@@ -1,4 +1,3 @@
-using CalraTec.V4Driver.Common.Interfaces.Base;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models;
-using CalraTec.V4Driver.Common.Models.Areas;
 using CalraTec.V4Driver.Common.ViewModels.Areas;
 using CalraTec.V4Driver.Common.ViewModels.Controls;
 

@@ -7,6 +7,7 @@ using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels.Controls;
 using CalraTec.V4Driver.Common.ViewModels.Areas;
 using CalraTec.V4Driver.Common.Models;
+using ShButtonWithCheckBoxModelExt = CalraTec.V4Driver.Common.Models.Controls.ShButtonWithCheckBoxModelExt;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views.Areas
 {

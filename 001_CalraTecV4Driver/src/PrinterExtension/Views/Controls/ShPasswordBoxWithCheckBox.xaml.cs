@@ -3,6 +3,7 @@ using CalraTec.V4Driver.Common.Extention;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using InputMode = CalraTec.V4Driver.Common.Constants.InputMode;
 using System.Windows.Interop;
 using System.Windows.Media.Animation;
 

@@ -1,4 +1,3 @@
-using CalraTec.V4Driver.Common.Bases;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Interop;

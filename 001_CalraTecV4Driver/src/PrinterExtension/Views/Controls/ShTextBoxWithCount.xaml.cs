@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using InputMode = CalraTec.V4Driver.Common.Constants.InputMode;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views.Controls
 {

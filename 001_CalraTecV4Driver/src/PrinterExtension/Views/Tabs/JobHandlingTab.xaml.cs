@@ -3,7 +3,6 @@
 using CalraTec.V4Driver.Common;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
-using CalraTec.V4Driver.Common.ModelBase;
 using CalraTec.V4Driver.Common.ViewModels.Areas;
 using CalraTec.V4Driver.Common.ViewModels.Tabs;
 using System.Windows;

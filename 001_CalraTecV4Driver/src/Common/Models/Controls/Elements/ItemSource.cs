@@ -4,7 +4,6 @@ using System.Windows.Media;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
 using System.Printing;
-using CalraTec.V4Driver.Common.Models.XdwModel;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
 

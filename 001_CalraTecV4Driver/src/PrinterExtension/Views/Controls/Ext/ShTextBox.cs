@@ -5,6 +5,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using InputMode = CalraTec.V4Driver.Common.Constants.InputMode;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views.Controls.Ext
 {

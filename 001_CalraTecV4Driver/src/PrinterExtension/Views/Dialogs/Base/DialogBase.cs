@@ -3,14 +3,10 @@ using System.Runtime.InteropServices;
 using System.Windows;
 using System.Windows.Interop;
 using System.Windows.Media;
-using CalraTec.V4Driver.Common.Bases;
 using CalraTec.V4Driver.Common.Constants;
-using CalraTec.V4Driver.Common.CustomEventArgs;
-using CalraTec.V4Driver.Common.Enum;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.PrinterExtension.Extention;
 using CalraTec.V4Driver.PrinterExtension.Managers;
-using CalraTec.V4Driver.PrinterExtension.Properties;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
 {
