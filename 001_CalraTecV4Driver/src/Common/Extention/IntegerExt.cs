@@ -290,5 +290,16 @@ namespace CalraTec.V4Driver.Common.Extention
 
             return result;
         }
+
+        /// <summary>
+        /// 除法計算(整数の分子)
+        /// </summary>
+        /// <param name="numerator">分子</param>
+        /// <param name="denominator">分母</param>
+        /// <returns>結果</returns>
+        public static double Division(this int numerator, double denominator)
+        {
+            return Division((double)numerator, denominator);
+        }
     }
 }

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
+using CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

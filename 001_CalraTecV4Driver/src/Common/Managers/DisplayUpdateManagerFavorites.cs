@@ -11,6 +11,7 @@ using System.Collections.Generic;
 using System.Windows.Documents;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels;
+using CalraTec.V4Driver.Common.Models;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

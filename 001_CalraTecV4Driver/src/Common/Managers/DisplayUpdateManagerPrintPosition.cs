@@ -6,6 +6,7 @@ using CalraTec.V4Driver.Common.Models.Controls;
 using CalraTec.V4Driver.Common.Models.Controls.Elements;
 using System;
 using System.Text;
+using CalraTec.V4Driver.Common.Models;
 
 namespace CalraTec.V4Driver.Common.Managers
 {

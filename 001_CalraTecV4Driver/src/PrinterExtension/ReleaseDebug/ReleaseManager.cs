@@ -22,6 +22,7 @@ using System.Windows;
 using System.Windows.Interop;
 using System.Xml.Linq;
 using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
+using CalraTec.V4Driver.Common.Models.Base;
 
 namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
 {
@@ -440,7 +441,7 @@ namespace CalraTec.V4Driver.PrinterExtension.ReleaseDebug
             {
 
                 //Viewの取得
-                MainWindow view = new MainWindow();
+                Views.MainWindow view = new Views.MainWindow();
 
                 //WindowのOwner設定
                 var windowInteropHelper = new WindowInteropHelper(view);

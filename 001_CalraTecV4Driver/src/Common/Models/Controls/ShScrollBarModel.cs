@@ -2,6 +2,7 @@ using CalraTec.V4Driver.Common.Extention;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models.Base;
 using System;
+using CalraTec.V4Driver.Common.Constants;
 
 namespace CalraTec.V4Driver.Common.Models.Controls
 {

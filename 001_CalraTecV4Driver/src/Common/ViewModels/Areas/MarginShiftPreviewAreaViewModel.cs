@@ -9,6 +9,7 @@ using CalraTec.V4Driver.Common.Constants.SchemaName;
 using static CalraTec.V4Driver.Common.Constants.PaperOrientationEnum;
 using static CalraTec.V4Driver.Common.Constants.ViewModelPropertyName;
 using static CalraTec.V4Driver.Common.Managers.ImageManagerPaper;
+using CalraTec.V4Driver.Common.Models;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Areas
 {

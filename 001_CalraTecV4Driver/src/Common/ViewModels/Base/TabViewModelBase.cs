@@ -2,6 +2,7 @@ using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
 using System.Windows;
+using CalraTec.V4Driver.Common.Models;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Base
 {

@@ -5,6 +5,7 @@ using CalraTec.V4Driver.Common.Models;
 using CalraTec.V4Driver.Common.Models.Base;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using SchemaName = CalraTec.V4Driver.Common.Constants.SchemaName;
+using CalraTec.V4Driver.Common.Constants.SchemaName;
 
 namespace CalraTec.V4Driver.Common.ViewModels.Controls
 {

@@ -47,7 +47,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Controls
             // model even when that check fails and the display fields keep their old values.
             _ZoomModel = model;
 
-            if (SetModel(model))
+            if (SetModel<ZoomModel>(model))
             {
                 _Button_Content = model.Button_Content;
                 _CheckBox_IsChecked = model.CheckBox_IsChecked.ToIsChecked();
