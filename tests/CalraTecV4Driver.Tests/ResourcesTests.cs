@@ -1,0 +1,39 @@
+using System.IO;
+using System.Threading.Tasks;
+using CalraTec.V4Driver.Common.Managers;
+using Xunit;
+
+namespace CalraTec.V4Driver.Tests
+{
+    /// <summary>
+    /// The resource strings as the start loads them: PrinIXDARO.dll through ResourcesManager, with
+    /// the UI suffix the localize settings give for the culture.
+    /// </summary>
+    public class ResourcesTests
+    {
+        [Fact]
+        public async Task StringsComeInTheLanguageOfTheCulture()
+        {
+            await StartTests.ReadSettings(TestFolder.Create());
+            ResourcesManager resourcesManager = ResourcesManager.Instance;
+            Assert.True(resourcesManager.Init("PrinIXDARO"));
+
+            TestFolder.StartApplicationManager("en-US").SetSuffixLocalize();
+            Assert.Equal("OK", resourcesManager.GetString(ResourcesEnum.OK_BUTTON_CONTEXT));
+            Assert.Equal("{0} x {1} ({2})", resourcesManager.GetString("StrResMediaSizeWH"));
+
+            TestFolder.StartApplicationManager("ja-JP").SetSuffixLocalize();
+            Assert.Equal("キャンセル", resourcesManager.GetString(ResourcesEnum.CANCEL_BUTTON_CONTEXT));
+            // A name the library does not hold gives null.
+            Assert.Null(resourcesManager.GetString("StrResFontSizeWindowDesktop"));
+        }
+
+        [Fact]
+        public void MissingLibraryFailsTheInit()
+        {
+            TestFolder.Create();
+            File.Delete("PrinIXDARO.dll");
+            Assert.False(ResourcesManager.Instance.Init("PrinIXDARO"));
+        }
+    }
+}
