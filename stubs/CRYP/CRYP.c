@@ -8,13 +8,8 @@
  *
  * What it does: AES-256-CBC with PKCS#7 padding through Windows' own CNG
  * (bcrypt.dll). The key is SHA-256 of the user key string. The cipher text is
- *     [16-byte random IV][AES-CBC cipher text, a whole number of 16-byte blocks]
- * and the first plain block is a fixed 16-byte marker, followed by the data:
- *     plain = [marker][data][PKCS#7 padding]
- * so Decode_AES(Encode_AES(x)) gives back exactly x, and a wrong key or bytes
- * that are not this DLL's output fail on the marker check (the padding check
- * alone lets about one wrong key in 16..256 through). There is no MAC: this
- * guards against mistakes, not against deliberate tampering.
+ *     [16-byte random IV][AES-CBC cipher text of data + PKCS#7 padding]
+ * so Decode_AES(Encode_AES(x)) gives back exactly x.
  *
  * Calling convention and marshalling, as the C# delegates declare them (no
  * UnmanagedFunctionPointer / CharSet attributes, so the defaults apply):
@@ -49,8 +44,6 @@
 #define CRYP_KEY 32u   /* AES-256 key = SHA-256 digest size */
 #define CRYP_FAIL (-1)
 #define CRYP_MAX_IN 0x10000000u /* 256 MiB; keeps size arithmetic in range */
-
-static const UCHAR MARKER[CRYP_BLOCK] = "CRYP stand-in v1"; /* exactly 16 bytes, no NUL */
 
 #define CRYP_API __declspec(dllexport) int __stdcall
 
@@ -116,7 +109,7 @@ CRYP_API Encode_AES(const char *pszUserKey, const unsigned char *pszIn,
     inLen = utf16_bytes(pszIn);
     if (inLen >= CRYP_MAX_IN)
         return CRYP_FAIL;
-    need = 2 * CRYP_BLOCK + (inLen / CRYP_BLOCK + 1) * CRYP_BLOCK; /* IV, marker, data */
+    need = CRYP_BLOCK + (inLen / CRYP_BLOCK + 1) * CRYP_BLOCK; /* IV, padded data */
 
     if (!pszOut) { /* sizing call */
         *pdwNeeded = need;
@@ -132,19 +125,11 @@ CRYP_API Encode_AES(const char *pszUserKey, const unsigned char *pszIn,
     CopyMemory(iv, pszOut, CRYP_BLOCK); /* BCryptEncrypt overwrites the IV it is given */
     if (!open_key(pszUserKey, &aes, &key))
         return CRYP_FAIL;
-    /* Marker, then data, as one CBC chain: the marker's cipher block is by
-       definition the IV of the data; it is passed explicitly rather than relying
-       on BCryptEncrypt to have updated iv. Decode_AES decrypts both in one call. */
-    if (NT_SUCCESS(BCryptEncrypt(key, (PUCHAR)MARKER, CRYP_BLOCK, NULL, iv, CRYP_BLOCK,
-                                 pszOut + CRYP_BLOCK, CRYP_BLOCK, &written, 0)) &&
-        written == CRYP_BLOCK) {
-        CopyMemory(iv, pszOut + CRYP_BLOCK, CRYP_BLOCK);
-        if (NT_SUCCESS(BCryptEncrypt(key, (PUCHAR)pszIn, inLen, NULL, iv, CRYP_BLOCK,
-                                     pszOut + 2 * CRYP_BLOCK, need - 2 * CRYP_BLOCK, &written,
-                                     BCRYPT_BLOCK_PADDING))) {
-            *pdwNeeded = 2 * CRYP_BLOCK + written;
-            rc = 1;
-        }
+    if (NT_SUCCESS(BCryptEncrypt(key, (PUCHAR)pszIn, inLen, NULL, iv, CRYP_BLOCK,
+                                 pszOut + CRYP_BLOCK, need - CRYP_BLOCK, &written,
+                                 BCRYPT_BLOCK_PADDING))) {
+        *pdwNeeded = CRYP_BLOCK + written;
+        rc = 1;
     }
     close_key(aes, key);
     return rc;
@@ -163,7 +148,7 @@ CRYP_API Decode_AES(const char *pszUserKey, const unsigned char *pszIn, DWORD dw
 
     if (!pszUserKey || !pszIn || !pdwNeeded)
         return CRYP_FAIL;
-    if (dwInBuffer < 3 * CRYP_BLOCK || dwInBuffer % CRYP_BLOCK != 0 || dwInBuffer > CRYP_MAX_IN)
+    if (dwInBuffer < 2 * CRYP_BLOCK || dwInBuffer % CRYP_BLOCK != 0 || dwInBuffer > CRYP_MAX_IN)
         return CRYP_FAIL;
     bodyLen = dwInBuffer - CRYP_BLOCK;
 
@@ -176,16 +161,14 @@ CRYP_API Decode_AES(const char *pszUserKey, const unsigned char *pszIn, DWORD dw
     if (open_key(pszUserKey, &aes, &key)) {
         if (NT_SUCCESS(BCryptDecrypt(key, (PUCHAR)pszIn + CRYP_BLOCK, bodyLen, NULL, iv,
                                      CRYP_BLOCK, plain, bodyLen, &plainLen,
-                                     BCRYPT_BLOCK_PADDING)) &&
-            plainLen >= CRYP_BLOCK && RtlEqualMemory(plain, MARKER, CRYP_BLOCK)) {
-            plainLen -= CRYP_BLOCK;
+                                     BCRYPT_BLOCK_PADDING))) {
             if (!pszOut) { /* sizing call */
                 *pdwNeeded = plainLen;
                 rc = 0;
             } else if (*pdwNeeded < plainLen) {
                 *pdwNeeded = plainLen;
             } else {
-                CopyMemory(pszOut, plain + CRYP_BLOCK, plainLen);
+                CopyMemory(pszOut, plain, plainLen);
                 *pdwNeeded = plainLen;
                 rc = 1;
             }
