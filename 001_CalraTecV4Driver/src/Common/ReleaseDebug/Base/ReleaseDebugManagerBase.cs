@@ -146,7 +146,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base {
             BackupManager.Instance.BackupTicketsOutput(xElement);
 
             // 出力する ...(仕様：v4_driver 概要設計書.xlsx , ID : FR0000_095)
-            OutputTickets(xElement);
+            returnValue = OutputTickets(xElement);
 
             // 成果確認
             return returnValue;
