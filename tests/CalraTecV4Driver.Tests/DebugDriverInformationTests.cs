@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using CalraTec.V4Driver.Common.Constants;
+using CalraTec.V4Driver.Common.Constants.SchemaName;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Models.PrinterExtensionNode;
 using CalraTec.V4Driver.Common.ReleaseDebug;
@@ -74,6 +76,37 @@ namespace CalraTec.V4Driver.Tests
             PropertyBagNode bag;
             Assert.True(debugManager.ParsePropertyBagUser(out bag));
             Assert.Null(bag.SearchPropertyNodeDictionary("NotInTheBag"));
+        }
+
+        [Fact]
+        public async Task FavoritesAndWatermarksKeepTheirLastSlotsInTheUserBag()
+        {
+            await StartDebug();
+            PropertyBagManagerUser userBag = PropertyBagManagerUser.Instance;
+            // The highest slots the favorite (31) and watermark (PageWatermarkIndex maximum 100)
+            // managers write, under the names they build.
+            string favoriteKey = PropertyBagSN.FAVORITES_KEY.CreateSchemaName(31);
+            string favoriteValue = PropertyBagSN.FAVORITES_VALUE.CreateSchemaName(31);
+            string watermarkTitle = PropertyBagSN.WATERMARK_DATA_TITLE.CreateSchemaName(100);
+
+            Assert.True(userBag.SetString(new Dictionary<string, string>
+            {
+                { PropertyBagSN.FAVORITES_COUNT.GetString(), "31" },
+                { favoriteKey, "Last" },
+                { watermarkTitle, "Sample" },
+            }));
+            Assert.True(userBag.SetXElement(favoriteValue, XElement.Load(Path.Combine("Debug", "Tickets.xml"))));
+
+            string value;
+            Assert.True(userBag.GetString(PropertyBagSN.FAVORITES_COUNT.GetString(), out value));
+            Assert.Equal("31", value);
+            Assert.True(userBag.GetString(favoriteKey, out value));
+            Assert.Equal("Last", value);
+            Assert.True(userBag.GetString(watermarkTitle, out value));
+            Assert.Equal("Sample", value);
+            XElement ticket;
+            Assert.True(userBag.GetXElement(favoriteValue, out ticket));
+            Assert.Equal("PrintTicket", ticket.Name.LocalName);
         }
     }
 }
