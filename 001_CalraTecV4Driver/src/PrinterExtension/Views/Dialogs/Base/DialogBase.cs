@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Windows;
+using System.Windows.Data;
 using System.Windows.Interop;
 using System.Windows.Media;
 using CalraTec.V4Driver.Common.Constants;
@@ -45,6 +46,12 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
         private static extern IntPtr SendMessage(IntPtr hwnd, uint msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
+        /// ViewModelのCloseWindowを受けるプロパティ
+        /// </summary>
+        private static readonly DependencyProperty CloseWindowProperty =
+            DependencyProperty.Register("CloseWindow", typeof(bool), typeof(DialogBase), new PropertyMetadata(false, OnCloseWindowChanged));
+
+        /// <summary>
         /// Constructor
         /// </summary>
         public DialogBase()
@@ -52,6 +59,39 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
             // Uses the family name of the WinForms default font instead of the WPF default family.
             var name = System.Drawing.SystemFonts.DefaultFont.FontFamily.Name;
             FontFamily = new FontFamily(name);
+
+            // 画面イベントの登録
+            Initialized += WindowInitialized;
+            Loaded += WindowLoaded;
+            Closing += WindowClosing;
+            Closed += WindowClosed;
+
+            // ViewModelのCloseWindowがtrueになったらダイアログを閉じる
+            SetBinding(CloseWindowProperty, new Binding("CloseWindow"));
+        }
+
+        /// <summary>
+        /// CloseWindow変更時にダイアログを閉じる
+        /// </summary>
+        /// <param name="obj"></param>
+        /// <param name="e"></param>
+        private static void OnCloseWindowChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
+        {
+            if ((bool)e.NewValue)
+            {
+                ((Window)obj).Close();
+            }
+        }
+
+        /// <summary>
+        /// WindowClosedイベント
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void WindowClosed(object sender, EventArgs e)
+        {
+            // 閉じたダイアログはViewModel(シングルトン)のCloseWindowを受けない
+            BindingOperations.ClearBinding(this, CloseWindowProperty);
         }
 
         /// <summary>
@@ -66,6 +106,10 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
 
             // 画面更新状態をWAITINGにする
             DisplayUpdateManager.UpdateStatus = DisplayUpdateStatusEnum.WAITING.GetBool();
+
+            // ViewModelの閉じられるときの処理
+            dynamic viewModel = DataContext;
+            viewModel.OnClosing(e);
         }
 
         /// <summary>
