@@ -1,4 +1,6 @@
 using System.ComponentModel;
+using System.Windows;
+using System.Windows.Data;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
 using CalraTec.V4Driver.Common.ReleaseDebug;
@@ -11,6 +13,12 @@ namespace CalraTec.V4Driver.PrinterExtension.Views
     public partial class MainWindow
     {
         /// <summary>
+        /// Receives the view model's CloseWindow.
+        /// </summary>
+        private static readonly DependencyProperty CloseWindowProperty =
+            DependencyProperty.Register("CloseWindow", typeof(bool), typeof(MainWindow), new PropertyMetadata(false, OnCloseWindowChanged));
+
+        /// <summary>
         /// The singleton view models and the event delegates are wired up before
         /// InitializeComponent.
         /// </summary>
@@ -18,6 +26,9 @@ namespace CalraTec.V4Driver.PrinterExtension.Views
         {
             MainWindowViewModel viewModel = ViewModelBase<MainWindowViewModel>.Instance;
             DataContext = viewModel;
+            // The window closes when the view model's CloseWindow turns true (Cancel, or OK in
+            // release mode).
+            SetBinding(CloseWindowProperty, new Binding(nameof(viewModel.CloseWindow)));
 
             CalraTec.V4Driver.Common.Managers.EventManager eventManager = SingletonManagerBase<CalraTec.V4Driver.Common.Managers.EventManager>.Instance;
             eventManager.DisplayUpdate = new DelegateEvent(viewModel.CalledDisplayUpdate);
@@ -48,6 +59,14 @@ namespace CalraTec.V4Driver.PrinterExtension.Views
             ControllerFrame.DataContext = controllerFrameViewModel;
             MimicFrame.DataContext = mimicFrameViewModel;
             PrivateFrame.DataContext = privateFrameViewModel;
+        }
+
+        private static void OnCloseWindowChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
+        {
+            if ((bool)e.NewValue)
+            {
+                ((Window)obj).Close();
+            }
         }
 
         private void WindowClosing(object sender, CancelEventArgs e)
