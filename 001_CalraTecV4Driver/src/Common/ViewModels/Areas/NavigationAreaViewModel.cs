@@ -743,6 +743,11 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
             this._AllowCount++;
             this._TabButtonInfos.Add(layoutTabButtonInfo);
 
+            // ジョブ操作
+            TabButtonInfo jobHandlingTabButtonInfo = new TabButtonInfo(AllowEnum.ALLOW);
+            this._AllowCount++;
+            this._TabButtonInfos.Add(jobHandlingTabButtonInfo);
+
             // 差込設定
             TabButtonInfo insertsTabButtonInfo = null;
             if (driverType == DriverType.SU05)
@@ -787,11 +792,6 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
                 this._AllowCount--;
             }
             this._TabButtonInfos.Add(detailedSettingsTabButtonInfo);
-
-            // ジョブ操作
-            TabButtonInfo jobHandlingTabButtonInfo = new TabButtonInfo(AllowEnum.ALLOW);
-            this._AllowCount++;
-            this._TabButtonInfos.Add(jobHandlingTabButtonInfo);
         }
 
         /// <summary>
