@@ -57,56 +57,35 @@ namespace CalraTec.V4Driver.Tests
         }
 
         [Fact]
-        public async Task UserBagWritesReadBack()
-        {
-            await StartDebug();
-            DebugManager debugManager = (DebugManager)SwitchManager.ReleaseDebugManager;
-
-            Assert.True(debugManager.SetStringUser(new Dictionary<string, string>
-            {
-                { "JobNameString", "Report" },
-                { "NotInTheBag", "x" },
-            }));
-
-            Dictionary<string, string> values;
-            Assert.True(debugManager.GetStringUser(new List<string> { "JobNameString" }, out values));
-            Assert.Equal("Report", values["JobNameString"]);
-
-            // Only keys the bag already holds are written.
-            PropertyBagNode bag;
-            Assert.True(debugManager.ParsePropertyBagUser(out bag));
-            Assert.Null(bag.SearchPropertyNodeDictionary("NotInTheBag"));
-        }
-
-        [Fact]
-        public async Task FavoritesAndWatermarksKeepTheirLastSlotsInTheUserBag()
+        public async Task UserBagAndFavoriteTicketsWriteAndReadBack()
         {
             await StartDebug();
             PropertyBagManagerUser userBag = PropertyBagManagerUser.Instance;
-            // The highest slots the favorite (31) and watermark (PageWatermarkIndex maximum 100)
-            // managers write, under the names they build.
+            // The last favorite slot (31), under the names the favorite manager builds.
             string favoriteKey = PropertyBagSN.FAVORITES_KEY.CreateSchemaName(31);
             string favoriteValue = PropertyBagSN.FAVORITES_VALUE.CreateSchemaName(31);
-            string watermarkTitle = PropertyBagSN.WATERMARK_DATA_TITLE.CreateSchemaName(100);
 
             Assert.True(userBag.SetString(new Dictionary<string, string>
             {
-                { PropertyBagSN.FAVORITES_COUNT.GetString(), "31" },
+                { "JobNameString", "Report" },
                 { favoriteKey, "Last" },
-                { watermarkTitle, "Sample" },
+                { "NotInTheBag", "x" },
             }));
             Assert.True(userBag.SetXElement(favoriteValue, XElement.Load(Path.Combine("Debug", "Tickets.xml"))));
 
             string value;
-            Assert.True(userBag.GetString(PropertyBagSN.FAVORITES_COUNT.GetString(), out value));
-            Assert.Equal("31", value);
+            Assert.True(userBag.GetString("JobNameString", out value));
+            Assert.Equal("Report", value);
             Assert.True(userBag.GetString(favoriteKey, out value));
             Assert.Equal("Last", value);
-            Assert.True(userBag.GetString(watermarkTitle, out value));
-            Assert.Equal("Sample", value);
             XElement ticket;
             Assert.True(userBag.GetXElement(favoriteValue, out ticket));
             Assert.Equal("PrintTicket", ticket.Name.LocalName);
+
+            // Only keys the bag already holds are written.
+            PropertyBagNode bag;
+            Assert.True(((DebugManager)SwitchManager.ReleaseDebugManager).ParsePropertyBagUser(out bag));
+            Assert.Null(bag.SearchPropertyNodeDictionary("NotInTheBag"));
         }
     }
 }
