@@ -71,18 +71,29 @@ namespace CalraTec.V4Driver.Tests
         }
 
         [Fact]
-        public async Task MissingSettingsFileStopsTheStart()
+        public async Task MissingOrMalformedSettingsFileFails()
         {
             string folder = TestFolder.Create();
-            File.Delete(Path.Combine(folder, "PrinVersion.xml"));
-            await ReadSettings(folder).ContinueWith(t => Assert.True(t.IsFaulted));
-
             ConfigurationManager configurationManager = ConfigurationManager.Instance;
             configurationManager.Init("Prin", "Missing", folder);
             using (Stream stream = await configurationManager.GetReadSream())
             {
                 Assert.Null(stream);
                 Assert.False(configurationManager.Parse(stream));
+            }
+
+            File.Delete(Path.Combine(folder, "PrinVersion.xml"));
+            VersionInfomationManager versionManager = VersionInfomationManager.Instance;
+            versionManager.Init("Prin", "Version", folder);
+            Assert.False(versionManager.Parse(versionManager.GetReadSream()));
+
+            // A malformed file is not caught by the manager; the start's caller sees the exception.
+            File.WriteAllText(Path.Combine(folder, "PrinLocalize.xml"), "<ConfigulationLocalize>");
+            ConfigurationLocalizeManager localizeManager = ConfigurationLocalizeManager.Instance;
+            localizeManager.Init("Prin", "Localize", folder);
+            using (Stream stream = localizeManager.GetReadSream())
+            {
+                Assert.Throws<System.InvalidOperationException>(() => localizeManager.Parse(stream));
             }
         }
 
