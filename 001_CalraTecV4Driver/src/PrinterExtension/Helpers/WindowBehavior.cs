@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Windows;
 
 namespace CalraTec.V4Driver.PrinterExtension.Helpers
 {
@@ -8,6 +9,27 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
     /// </summary>
     internal static class WindowBehavior
     {
+        #region 添付プロパティ
+
+        /// <summary>
+        /// ViewModelのCloseWindowを受け、trueになったらウィンドウを閉じる
+        /// </summary>
+        public static readonly DependencyProperty CloseWindowProperty =
+            DependencyProperty.RegisterAttached("CloseWindow", typeof(bool), typeof(WindowBehavior), new PropertyMetadata(false, OnCloseWindowChanged));
+
+        /// <summary>
+        /// CloseWindow変更時にウィンドウを閉じる
+        /// </summary>
+        private static void OnCloseWindowChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
+        {
+            if ((bool)e.NewValue)
+            {
+                ((Window)obj).Close();
+            }
+        }
+
+        #endregion
+
         #region ウィンドウ操作
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using System.Windows;
 using System.Windows.Data;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.Common.Managers.Base;
@@ -7,17 +6,12 @@ using CalraTec.V4Driver.Common.ReleaseDebug;
 using CalraTec.V4Driver.Common.ViewModels;
 using CalraTec.V4Driver.Common.ViewModels.Base;
 using CalraTec.V4Driver.Common.ViewModels.Frames;
+using CalraTec.V4Driver.PrinterExtension.Helpers;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views
 {
     public partial class MainWindow
     {
-        /// <summary>
-        /// Receives the view model's CloseWindow.
-        /// </summary>
-        private static readonly DependencyProperty CloseWindowProperty =
-            DependencyProperty.Register("CloseWindow", typeof(bool), typeof(MainWindow), new PropertyMetadata(false, OnCloseWindowChanged));
-
         /// <summary>
         /// The singleton view models and the event delegates are wired up before
         /// InitializeComponent.
@@ -28,7 +22,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Views
             DataContext = viewModel;
             // The window closes when the view model's CloseWindow turns true (Cancel, or OK in
             // release mode).
-            SetBinding(CloseWindowProperty, new Binding(nameof(viewModel.CloseWindow)));
+            SetBinding(WindowBehavior.CloseWindowProperty, new Binding(nameof(viewModel.CloseWindow)));
 
             CalraTec.V4Driver.Common.Managers.EventManager eventManager = SingletonManagerBase<CalraTec.V4Driver.Common.Managers.EventManager>.Instance;
             eventManager.DisplayUpdate = new DelegateEvent(viewModel.CalledDisplayUpdate);
@@ -59,14 +53,6 @@ namespace CalraTec.V4Driver.PrinterExtension.Views
             ControllerFrame.DataContext = controllerFrameViewModel;
             MimicFrame.DataContext = mimicFrameViewModel;
             PrivateFrame.DataContext = privateFrameViewModel;
-        }
-
-        private static void OnCloseWindowChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
-        {
-            if ((bool)e.NewValue)
-            {
-                ((Window)obj).Close();
-            }
         }
 
         private void WindowClosing(object sender, CancelEventArgs e)

@@ -7,6 +7,7 @@ using System.Windows.Media;
 using CalraTec.V4Driver.Common.Constants;
 using CalraTec.V4Driver.Common.Managers;
 using CalraTec.V4Driver.PrinterExtension.Extention;
+using CalraTec.V4Driver.PrinterExtension.Helpers;
 using CalraTec.V4Driver.PrinterExtension.Managers;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
@@ -46,12 +47,6 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
         private static extern IntPtr SendMessage(IntPtr hwnd, uint msg, IntPtr wParam, IntPtr lParam);
 
         /// <summary>
-        /// ViewModelのCloseWindowを受けるプロパティ
-        /// </summary>
-        private static readonly DependencyProperty CloseWindowProperty =
-            DependencyProperty.Register("CloseWindow", typeof(bool), typeof(DialogBase), new PropertyMetadata(false, OnCloseWindowChanged));
-
-        /// <summary>
         /// Constructor
         /// </summary>
         public DialogBase()
@@ -67,20 +62,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
             Closed += WindowClosed;
 
             // ViewModelのCloseWindowがtrueになったらダイアログを閉じる
-            SetBinding(CloseWindowProperty, new Binding("CloseWindow"));
-        }
-
-        /// <summary>
-        /// CloseWindow変更時にダイアログを閉じる
-        /// </summary>
-        /// <param name="obj"></param>
-        /// <param name="e"></param>
-        private static void OnCloseWindowChanged(DependencyObject obj, DependencyPropertyChangedEventArgs e)
-        {
-            if ((bool)e.NewValue)
-            {
-                ((Window)obj).Close();
-            }
+            SetBinding(WindowBehavior.CloseWindowProperty, new Binding("CloseWindow"));
         }
 
         /// <summary>
@@ -91,7 +73,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Dialogs.Base
         private void WindowClosed(object sender, EventArgs e)
         {
             // 閉じたダイアログはViewModel(シングルトン)のCloseWindowを受けない
-            BindingOperations.ClearBinding(this, CloseWindowProperty);
+            BindingOperations.ClearBinding(this, WindowBehavior.CloseWindowProperty);
         }
 
         /// <summary>
