@@ -81,7 +81,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
             var control = obj as ComboBox;
             if (control != null)
             {
-                if (GetAttatchedProperty(control))
+                if (GetAttachedProperty(control))
                     OnAttach(control);
                 else
                     OnDetach(control);
@@ -118,12 +118,12 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
 
         #region getter-setter
 
-        public static bool GetAttatchedProperty(DependencyObject obj)
+        public static bool GetAttachedProperty(DependencyObject obj)
         {
             return (bool)obj.GetValue(AttachedProperty);
         }
 
-        public static void SetAttatchedProperty(DependencyObject obj, bool value)
+        public static void SetAttachedProperty(DependencyObject obj, bool value)
         {
             obj.SetValue(AttachedProperty, value);
         }

@@ -47,7 +47,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
             var control = obj as TextBox;
             if (control != null)
             {
-                if (GetAttatchedProperty(control))
+                if (GetAttachedProperty(control))
                     OnAttach(control);
                 else
                     OnDetach(control);
@@ -83,12 +83,12 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
 
         #region getter-setter
 
-        public static bool GetAttatchedProperty(DependencyObject obj)
+        public static bool GetAttachedProperty(DependencyObject obj)
         {
             return (bool)obj.GetValue(AttachedProperty);
         }
 
-        public static void SetAttatchedProperty(DependencyObject obj, bool value)
+        public static void SetAttachedProperty(DependencyObject obj, bool value)
         {
             obj.SetValue(AttachedProperty, value);
         }

@@ -38,7 +38,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
             // The pattern match skips non-TextBox targets.
             if (obj as TextBox is TextBox control)
             {
-                if (GetAttatchedProperty(control))
+                if (GetAttachedProperty(control))
                     OnAttach(control);
                 else
                     OnDetach(control);
@@ -69,9 +69,9 @@ namespace CalraTec.V4Driver.PrinterExtension.Helpers
         /// <summary>
         /// Reads this class's own AttachedProperty, not the one declared by TextBoxBehavior.
         /// </summary>
-        public static bool GetAttatchedProperty(DependencyObject obj) => (bool)obj.GetValue(AttachedProperty);
+        public static bool GetAttachedProperty(DependencyObject obj) => (bool)obj.GetValue(AttachedProperty);
 
-        public static void SetAttatchedProperty(DependencyObject obj, bool value) => obj.SetValue(AttachedProperty, value);
+        public static void SetAttachedProperty(DependencyObject obj, bool value) => obj.SetValue(AttachedProperty, value);
 
         #endregion
     }

@@ -1,4 +1,5 @@
 using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
 
 namespace CalraTec.V4Driver.PrinterExtension.Views.Areas
 {
@@ -15,6 +16,19 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Areas
             // InitializeComponent builds the XAML children; named fields like PreviewX stay null
             // until it runs.
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// スクロールイベント
+        /// </summary>
+        /// <param name="sender">スクロールバー</param>
+        /// <param name="e">イベント</param>
+        private void OnScroll(object sender, ScrollEventArgs e)
+        {
+            // Each scroll bar is named after the value it changes (PreviewX, PreviewY, PreviewSize,
+            // PreviewAngle), which is the name OnScroll looks up.
+            dynamic dataContext = this.DataContext;
+            dataContext.OnScroll(((ScrollBar)sender).Name, e.NewValue);
         }
     }
 }

@@ -82,5 +82,18 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Controls
             // stored password instead of adding to it.
             PasswordBox.SelectAll();
         }
+
+        /// <summary>
+        /// パスワード変更イベント
+        /// </summary>
+        /// <param name="sender">コントロール</param>
+        /// <param name="e">イベント</param>
+        private void OnPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            // A PasswordBox cannot be bound, so the typed password is handed to the DataContext's
+            // OnTextChanged(string) here.
+            dynamic dataContext = this.DataContext;
+            dataContext.OnTextChanged(PasswordBox.Password);
+        }
     }
 }

@@ -82,5 +82,42 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Controls
             // adding to it.
             PasswordBox.SelectAll();
         }
+
+        /// <summary>
+        /// チェックイベント
+        /// </summary>
+        /// <param name="sender">コントロール</param>
+        /// <param name="e">イベント</param>
+        private void OnChecked(object sender, RoutedEventArgs e)
+        {
+            // No behavior exists for check boxes, so the state is handed to the DataContext's
+            // OnChecked(IsCheckedEnum) here.
+            dynamic dataContext = this.DataContext;
+            dataContext.OnChecked(IsCheckedEnum.CHECKED);
+        }
+
+        /// <summary>
+        /// チェック解除イベント
+        /// </summary>
+        /// <param name="sender">コントロール</param>
+        /// <param name="e">イベント</param>
+        private void OnUnchecked(object sender, RoutedEventArgs e)
+        {
+            dynamic dataContext = this.DataContext;
+            dataContext.OnUnchecked(IsCheckedEnum.NON_CHECKED);
+        }
+
+        /// <summary>
+        /// パスワード変更イベント
+        /// </summary>
+        /// <param name="sender">コントロール</param>
+        /// <param name="e">イベント</param>
+        private void OnPasswordChanged(object sender, RoutedEventArgs e)
+        {
+            // A PasswordBox cannot be bound, so the typed password is handed to the DataContext's
+            // OnTextChanged(string) here.
+            dynamic dataContext = this.DataContext;
+            dataContext.OnTextChanged(PasswordBox.Password);
+        }
     }
 }
