@@ -61,7 +61,7 @@ namespace CalraTec.V4Driver.Tests
 
             Assert.Equal(ModeEnum.DEBUG, ModeEnumExt.GetEnum(configuration.Mode));
             Assert.Equal("Capabilities.xml", configuration.Capabilities.FileName);
-            Assert.Equal("800", SingletonModelBase<ConfigurationLayout>.Instance.MainWindow.Width);
+            Assert.Equal("816", SingletonModelBase<ConfigurationLayout>.Instance.MainWindow.Width);
 
             ApplicationManager applicationManager = ApplicationManager.Instance;
             applicationManager.Set();
