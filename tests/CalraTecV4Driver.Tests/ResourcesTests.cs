@@ -25,7 +25,22 @@ namespace CalraTec.V4Driver.Tests
             TestFolder.StartApplicationManager("ja-JP").SetSuffixLocalize();
             Assert.Equal("キャンセル", resourcesManager.GetString(ResourcesEnum.CANCEL_BUTTON_CONTEXT));
             // A name the library does not hold gives null.
-            Assert.Null(resourcesManager.GetString("StrResFontSizeWindowDesktop"));
+            Assert.Null(resourcesManager.GetString("StrResNoSuchName"));
+        }
+
+        [Fact]
+        public async Task FontSizesComeFromTheLibrary()
+        {
+            await StartTests.ReadSettings(TestFolder.Create());
+            Assert.True(ResourcesManager.Instance.Init("PrinIXDARO"));
+            ApplicationManager applicationManager = TestFolder.StartApplicationManager("ja-JP");
+            applicationManager.SetSuffixLocalize();
+
+            // The sizes have no "_ja" entry: the library falls back to the plain name.
+            Assert.True(applicationManager.SetFontSize());
+            Assert.Equal(12, applicationManager.FontSizeWindow);
+            Assert.Equal(12, applicationManager.FontSizeTab);
+            Assert.Equal(12, applicationManager.FontSizeDialog);
         }
 
         [Fact]
