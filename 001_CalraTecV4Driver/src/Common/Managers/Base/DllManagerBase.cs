@@ -34,13 +34,14 @@ namespace CalraTec.V4Driver.Common.Managers.Base
         }
 
         /// <summary>
-        /// The handle is not reset after freeing, so IsEnabled still reports true afterwards.
+        /// The handle is reset after freeing, so IsEnabled reports false afterwards.
         /// </summary>
         public void Free()
         {
             if (IsEnabled())
             {
                 FreeLibrary(_ModuleHandle);
+                _ModuleHandle = IntPtr.Zero;
             }
         }
 
