@@ -569,10 +569,12 @@ namespace CalraTec.V4Driver.Common.Managers
                         removeIndex -= 1;
                         List<Models.Controls.Elements.ItemSource> itemSources = watermarkFavoriteManager.ConvertItemSources();
 
-                        // A null list is only logged here. The foreach below still runs over it.
+                        // A null list is logged and the combo box is left as it is.
                         if (object.Equals(itemSources, null))
                         {
                             LogManager.Log(LogMessage.MSG152);
+                            LogManager.Log_END(LogMessage.MSG166);
+                            return;
                         }
 
                         // 取得
