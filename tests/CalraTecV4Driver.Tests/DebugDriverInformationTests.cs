@@ -87,5 +87,28 @@ namespace CalraTec.V4Driver.Tests
             Assert.True(((DebugManager)SwitchManager.ReleaseDebugManager).ParsePropertyBagUser(out bag));
             Assert.Null(bag.SearchPropertyNodeDictionary("NotInTheBag"));
         }
+
+        [Fact]
+        public async Task FavoriteNamedUntitledIsKeptWhenAnotherIsDeleted()
+        {
+            await StartDebug();
+            Assert.True(ResourcesManager.Instance.Init("PrinIXDARO"));
+            TestFolder.Restart<FavoriteManager>();
+            FavoriteManager favorites = FavoriteManager.Instance;
+            Assert.True(favorites.AddFactoryDefaults());
+            XElement ticket = XElement.Load(Path.Combine("Debug", "Tickets.xml"));
+            int count = 0;
+            Assert.True(favorites.IsAddEnable(ref count));
+            Assert.True(favorites.Add(ref count, ResourcesManager.Instance.GetString(ResourcesEnum.FAVORITES_UNTITLED), ticket));
+            Assert.True(favorites.IsAddEnable(ref count));
+            Assert.True(favorites.Add(ref count, "Report", ticket));
+
+            // Deleting rewrites the stored list; the preset saved under the untitled name stays.
+            Assert.True(favorites.Delete(2));
+            TestFolder.Restart<FavoriteManager>();
+            int saved = 0;
+            Assert.True(FavoriteManager.Instance.IsExist(ref saved));
+            Assert.Equal(1, saved);
+        }
     }
 }

@@ -1063,11 +1063,11 @@ namespace CalraTec.V4Driver.Common.Managers
                         // 値
                         XElement value = tmpItem.Item2;
 
-                        // An entry is skipped if either its label is untitled or its value is
-                        // UNTITLED_XELEMENT. This is broader than the both-must-match test used
+                        // An entry is skipped only if its label is untitled and its value is
+                        // UNTITLED_XELEMENT. This matches the both-must-match test used
                         // elsewhere.
                         if ((UNTITLED_LABEL.Equals(name) == true)
-                            || object.Equals(UNTITLED_XELEMENT, value) == true)
+                            && object.Equals(UNTITLED_XELEMENT, value) == true)
                         {
                             // 無題は反映対象外
                             continue;
