@@ -37,12 +37,14 @@ namespace CalraTec.V4Driver.Common.Managers
         }
 
         /// <summary>
-        /// Unlike the other creators, this neither clears _ReadStream first nor logs, and it
-        /// swallows every exception, so a stream left from an earlier call still yields true.
+        /// Unlike the other creators, this does not log and it swallows every exception;
+        /// _ReadStream is cleared first, so true always means this call produced the stream.
         /// </summary>
         public async Task<bool> CreateReadStreamOnlyConfiguration(string directoryPath, string fileName)
         {
             var result = false;
+
+            _ReadStream = null;
 
             try
             {
