@@ -416,6 +416,12 @@ namespace CalraTec.V4Driver.Common.Managers
                     }
                 }
 
+                if (object.Equals(scoredProperty, null))
+                {
+                    LogManager.Log(LogMessage.MSG061);
+                    continue;
+                }
+
                 // Scored propertyタグの場合のパース
                 if (scoredPropertyElement.Attribute(AttributeEnum.NAME.GetString()) == null)
                 {
