@@ -615,7 +615,7 @@ namespace CalraTec.V4Driver.Common.Managers
             {
                 messageBoxTitle = string.Empty;
             }
-            messageBoxMessage = itemSource.Label;
+            messageBoxMessage = itemSource == null ? string.Empty : itemSource.Label;
         }
         /// <summary>
         /// MessageBoxのTypeに従ってMessageBoxを作る
