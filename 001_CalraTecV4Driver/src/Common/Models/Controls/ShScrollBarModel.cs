@@ -298,9 +298,8 @@ namespace CalraTec.V4Driver.Common.Models.Controls
             try
             {
                 // The default is parsed first so that it applies when no init value is present. If
-                // the default is unparsable, an exception is thrown before the init value is read,
-                // and the result is 0.
-                result = int.Parse(_DefaultValue);
+                // the default is unparsable, the result is 0 unless an init value is present.
+                int.TryParse(_DefaultValue, out result);
 
                 if (!string.IsNullOrWhiteSpace(_InitValue))
                 {
