@@ -190,7 +190,8 @@ namespace CalraTec.V4Driver.Common.Models.Controls
             cloneItem.MinLength = controlModel.MinLength;
             cloneItem.UnitType = controlModel.UnitType;
             cloneItem.EnableInputKeys = controlModel.EnableInputKeys;
-            // DefaultUnit is not among the members copied here.
+            // DefaultUnit is copied from this instance.
+            cloneItem.DefaultUnit = _DefaultUnit;
             cloneItem.DisableHotKeys = controlModel.DisableHotKeys;
 
             cloneItem.RangeFormat = _RangeFormat;
