@@ -146,10 +146,12 @@ namespace CalraTec.V4Driver.Common.Models.PrinterExtensionNode
                 try
                 {
                     // 再帰的にサブノードを変換する
-                    GetOptionDictionary(featureNode.Features, ref dictionary);
+                    if (featureNode.Features != null)
+                    {
+                        GetOptionDictionary(featureNode.Features, ref dictionary);
+                    }
 
-                    // A null Features list on any node throws here, in the recursive call; it is
-                    // caught and logged, and that node's own entry is never added.
+                    // A null Features list means the node has no sub-features to add.
                     string name = featureNode.SchemaName;
                     OptionNode option = featureNode.SelectedOption;
                     // A feature with no selected option throws a NullReferenceException and is
@@ -184,7 +186,7 @@ namespace CalraTec.V4Driver.Common.Models.PrinterExtensionNode
                 try
                 {
                     // 再帰的にサブノードをチェックする
-                    if (!Compare(featureNode.Features, dictionary, ignoreList))
+                    if (featureNode.Features != null && !Compare(featureNode.Features, dictionary, ignoreList))
                     {
                         // Because result is still false here, a failed child check returns false
                         // straight away.
@@ -218,6 +220,11 @@ namespace CalraTec.V4Driver.Common.Models.PrinterExtensionNode
                     OptionNode option1 = featureNode.SelectedOption;
                     OptionNode option2 = dictionary[name];
 
+                    if (option1 == null)
+                    {
+                        return result;
+                    }
+
                     // ここからValueのチェック
                     if (option1.SchemaName != null)
                     {
@@ -247,8 +254,7 @@ namespace CalraTec.V4Driver.Common.Models.PrinterExtensionNode
                 catch (Exception ex)
                 {
                     // An exception does not stop the loop: the node is logged and treated as
-                    // matching. For example, a null SelectedOption means that feature is skipped
-                    // instead of failing.
+                    // matching.
                     LogManager.Log(ex);
                 }
             }
