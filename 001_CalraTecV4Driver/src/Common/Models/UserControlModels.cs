@@ -2048,8 +2048,10 @@ namespace CalraTec.V4Driver.Common.Models
             this._StoreUserControlModels.Orientation.Restore(this._Orientation);
             this._StoreUserControlModels.OriginalSize.Restore(this._OriginalSize);
             this._StoreUserControlModels.OtherSettings.Restore(this._OtherSettings);
-            // This call passes OutputSize only. BookletOutputSize is not listed in this method.
+            // OutputSize and BookletOutputSize share one key, so the restored OutputSize is copied
+            // into BookletOutputSize, as the OutputSize setter does.
             this._StoreUserControlModels.OutputSize.Restore(this._OutputSize);
+            this._BookletOutputSize.Copy(this._OutputSize);
             this._StoreUserControlModels.PageOrientation.Restore(this._PageOrientation);
             this._StoreUserControlModels.PageOrientationRotated.Restore(this._PageOrientationRotated);
             this._StoreUserControlModels.PageOutputColor.Restore(this._PageOutputColor);
@@ -2079,9 +2081,12 @@ namespace CalraTec.V4Driver.Common.Models
             this._StoreUserControlModels.Stamp.Restore(this._Stamp);
             this._StoreUserControlModels.StampSettings.Restore(this._StampSettings);
             this._StoreUserControlModels.Staple.Restore(this._Staple);
-            // This call passes StaplePosition only. The other three position models of the
-            // JobBindAllDocuments group are not listed in this method.
+            // The restored StaplePosition is copied into the other three position models of the
+            // JobBindAllDocuments group, as the StaplePosition setter does.
             this._StoreUserControlModels.StaplePosition.Restore(this._StaplePosition);
+            this._MarginShiftPosition.Copy(this._StaplePosition);
+            this._PunchPosition.Copy(this._StaplePosition);
+            this._BindingDirection.Copy(this._StaplePosition);
             this._StoreUserControlModels.StoredTo.Restore(this._StoredTo);
             this._StoreUserControlModels.TwoSidedPrinting.Restore(this._TwoSidedPrinting);
             this._StoreUserControlModels.UserName.Restore(this._UserName);
