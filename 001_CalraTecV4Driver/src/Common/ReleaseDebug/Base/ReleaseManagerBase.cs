@@ -38,7 +38,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base
         protected virtual IPrinterPropertyBag GetPrinterPropertyBagDriver()
         {
             // With no override, reads return false from ParsePropertyBag's outer catch and text
-            // writes still report true because every per-key failure is swallowed.
+            // writes report false because every per-key write fails.
             return null;
         }
 
@@ -72,8 +72,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base
         // ドライバ単位出力
         public bool SetStringDriver(Dictionary<string, string> keyValues)
         {
-            // Always true unless WritePropertyBag changes, because that overload returns true even
-            // when every key failed to store.
+            // False if any key failed to store, while the others may already have been written.
             bool ret = false;
 
             // 出力先の準備
@@ -361,6 +360,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base
         {
             // Keys are copied to a list before iterating; each failed SetString is logged and the
             // loop continues.
+            bool ret = true;
             List<string> keys = new List<string>(keyValues.Keys);
 
             foreach (string key in keys)
@@ -374,10 +374,11 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base
                 catch (Exception e)
                 {
                     LogManager.Log(e, LogEnum.ERROR);
+                    ret = false;
                 }
             }
 
-            return true;
+            return ret;
         }
 
         // 出力
@@ -427,7 +428,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base
         // ユーザ単位出力
         protected override bool _OutputPropertyBagUser(Dictionary<string, string> keyValues)
         {
-            // Unlike SetStringUser, this reports false if any key fails, though the remaining keys
+            // Like SetStringUser, this reports false if any key fails, though the remaining keys
             // are still written.
             bool ret = true;
 
