@@ -301,11 +301,9 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
         public override void Init(DelegateEvent parentEvent, DelegateEvent displayUpdateEvent = null, DelegateEvent rootEvent = null)
         {
             var userControlModels = UserControlModels.Instance;
-            // A new PrintPositionDialogViewModel is built here rather than taking
-            // PrintPositionDialogViewModel.Instance, so the root event handed to the child is the
-            // CalledRootEvent of that fresh object, not of the shared dialog that OddPageArea and
-            // UnitArea use.
-            var printPositionDialogViewModel = new PrintPositionDialogViewModel();
+            // PrintPositionDialogViewModel.Instance is taken here, so the root event handed to the
+            // child is the CalledRootEvent of the shared dialog that OddPageArea and UnitArea use.
+            var printPositionDialogViewModel = PrintPositionDialogViewModel.Instance;
 
             // PrintPositionKind
             ShComboBoxModel printPositionKind = userControlModels.PrintPositionKind;
