@@ -785,11 +785,12 @@ namespace CalraTec.V4Driver.Common.ViewModels.Areas
             // モノクロ印刷の場合、詳細設定を不許可とする
             ColorModeSettings colorMode = DeviceSettingsManager.Instance.ColorMode;
             // Black-and-white color mode replaces the detailed settings entry with a DISALLOW one.
-            // The decrement takes back the count added just above.
+            // The decrement takes back the count added just above, if one was added.
             if (colorMode == ColorModeSettings.BLACK_AND_WHITE)
             {
+                if (detailedSettingsTabButtonInfo.Use == AllowEnum.ALLOW)
+                    this._AllowCount--;
                 detailedSettingsTabButtonInfo = new TabButtonInfo(AllowEnum.DISALLOW);
-                this._AllowCount--;
             }
             this._TabButtonInfos.Add(detailedSettingsTabButtonInfo);
         }
