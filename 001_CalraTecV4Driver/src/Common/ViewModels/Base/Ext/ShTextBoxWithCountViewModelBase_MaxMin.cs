@@ -207,16 +207,16 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base.Ext
             inKeys.Add(schemaName + tuple.Item1 + _MinValue + tuple.Item2);
 
             Dictionary<string, string> outValues = new Dictionary<string, string>();
+            // The base values are copied in before the lookup, so all four fields hold them
+            // even when the lookup fails.
+            _MaxValueInch = _MaxValue;
+            _MaxValueMilli = _MaxValue;
+            _MinValueInch = _MinValue;
+            _MinValueMilli = _MinValue;
             // These bounds come from the queue property bag, while the multiples below come from
             // the driver property bag.
             if (PropertyBagManagerQueue.Instance.GetString(inKeys, out outValues))
             {
-                // The base values are copied in only when the lookup succeeds. If it fails, all
-                // four fields keep their earlier values, which are 0 on the first call.
-                _MaxValueInch = _MaxValue;
-                _MaxValueMilli = _MaxValue;
-                _MinValueInch = _MinValue;
-                _MinValueMilli = _MinValue;
                 foreach (string key in inKeys)
                 {
                     if (outValues.ContainsKey(key))
@@ -274,12 +274,12 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base.Ext
             inKeys.Add(schemaName + tuple.Item1 + tuple.Item2);
 
             Dictionary<string, string> outValues = new Dictionary<string, string>();
+            // Both multiples start from _Multiple, so a missing entry keeps the shared step
+            // for that unit.
+            _MultipleInch = _Multiple;
+            _MultipleMilli = _Multiple;
             if (PropertyBagManagerDriver.Instance.GetString(inKeys, out outValues))
             {
-                // Both multiples start from _Multiple, so a missing entry keeps the shared step
-                // for that unit.
-                _MultipleInch = _Multiple;
-                _MultipleMilli = _Multiple;
                 foreach (string key in inKeys)
                 {
                     if (outValues.ContainsKey(key))
