@@ -108,7 +108,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Controls
                     {
                         _Text = shPasswordBoxModel.Text.ConvertAsterisk(PASSWORD_CHAR);
                         _EditStatusEnum = EditStatusEnum.CONVERTED_ASTERRISK;
-                        _IsBeforeChangeTab = false;
+                        _IsBeforeChangeTab = true;
                         SetPropertyChanged();
                     }
                     else if (_Text.IsAsterisked(PASSWORD_CHAR))
