@@ -216,9 +216,11 @@ namespace CalraTec.V4Driver.Common.ViewModels.Dialogs
 						{
 							base.CancelMethod();// 保存失敗の場合、後続処理するのに不正値になっているので
 						}
-						// This runs even when the cancel above has already run, so both cancels
-						// can happen in one pass.
-						base.CancelMethod(this.CallerEnum);// ダイアログの呼出しもとに返して
+						else
+						{
+							// Runs only when the index update above succeeded.
+							base.CancelMethod(this.CallerEnum);// ダイアログの呼出しもとに返して
+						}
 					}
 					else//ショートカットからの呼び出し
 					{
@@ -238,9 +240,11 @@ namespace CalraTec.V4Driver.Common.ViewModels.Dialogs
 						{
 							base.CancelMethod();// 保存失敗の場合、後続処理するのに不正値になっているので
 						}
-						// This runs even after the cancel above, so a failed index update leads to
-						// both cancel and OK.
-						base.OkMethod();
+						else
+						{
+							// Runs only when the index update above succeeded.
+							base.OkMethod();
+						}
 					}
 					else
 					{
