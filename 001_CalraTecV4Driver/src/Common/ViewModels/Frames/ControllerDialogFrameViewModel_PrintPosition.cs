@@ -208,9 +208,8 @@ namespace CalraTec.V4Driver.Common.ViewModels.Frames
                 var uis =
                     UserControlModels.Instance.PrintPositionKind;
 
-                // The switch below returns for NORMAL and unknown kinds before notifying, so the
-                // Collapsed values written just after this check are not pushed to the view until
-                // a later notification.
+                // The switch below notifies for every kind, so the Collapsed values written just
+                // after this check are pushed to the view as well.
                 if (!UserControlModelsManager.IsAllUsable(uis))
                 {
                     return;
@@ -237,7 +236,7 @@ namespace CalraTec.V4Driver.Common.ViewModels.Frames
                         break;
 
                     default:
-                        return;
+                        break;
                 }
 
                 this.SetPropertyChanged();
