@@ -170,7 +170,10 @@ namespace CalraTec.V4Driver.PrinterExtension
         private async Task DebugMethod()
         {
             SwitchManager.ReleaseDebugManager = new DebugManager();
-            await StartMainWindow(PRINTER_NAME_DEBUG);
+            if (!await StartMainWindow(PRINTER_NAME_DEBUG))
+            {
+                Shutdown(-1);
+            }
         }
 
         /// <summary>
