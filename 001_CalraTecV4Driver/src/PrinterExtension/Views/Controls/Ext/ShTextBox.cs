@@ -339,7 +339,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Controls.Ext
         {
             string _PasteString = string.Empty;
             // 最大文字列判定
-            if(textCount + clipboardStringCount > MaxLength)
+            if(MaxLength > 0 && textCount + clipboardStringCount > MaxLength)
             {
                 // Example: MaxLength 10, Text of 7 characters and a 5-character clipboard gives 10
                 // - 7 = 3, so only the first 3 clipboard characters are inserted.
@@ -363,7 +363,7 @@ namespace CalraTec.V4Driver.PrinterExtension.Views.Controls.Ext
         {
             string _PasteString = string.Empty;
             // 最大文字列判定
-            if(textCount - SelectionLength + clipboardStringCount > MaxLength)
+            if(MaxLength > 0 && textCount - SelectionLength + clipboardStringCount > MaxLength)
             {
                 // Example: MaxLength 10, Text of 8 characters with 3 selected and a 6-character
                 // clipboard gives 8 - 3 + 6 = 11, so 10 - 8 + 3 = 5 characters are taken.
