@@ -749,7 +749,7 @@ namespace CalraTec.V4Driver.Common.Managers
                     {
                         isUpdate = true;
                     }
-                    //#357750：組み合わせ失敗を回避するためにNUpの選択に依存して組み合わせを維持する 
+                    //組み合わせ失敗を回避するためにNUpの選択に依存して組み合わせを維持する 
                     //印刷の方向をNup毎に制御する
                     nUpOrderSN = EditItemSourceNUpOrder_SelectNUpOrderDefault(nUpSN, orientationSN);
                     break;
@@ -763,7 +763,7 @@ namespace CalraTec.V4Driver.Common.Managers
                             isUpdate = true;
                         }
                     }
-                    //#357750：組み合わせ失敗を回避するためにNUpの選択に依存して組み合わせを維持する 
+                    //組み合わせ失敗を回避するためにNUpの選択に依存して組み合わせを維持する 
                     //Orientationの選択にはUpOrderの組み合わせを維持できるようにする
                     nUpOrderSN = EditItemSourceNUpOrder_SelectNUpOrderDefault(nUpSN, orientationSN);
                     break;
@@ -779,7 +779,7 @@ namespace CalraTec.V4Driver.Common.Managers
                 //印刷の方向をNup毎に制御する
                 EditItemSourceNUpOrder_RecombinationNUpOrder(nUpSN, orientationSN);
 
-                //#357750：組み合わせ失敗を回避するためにNUpの選択に依存して組み合わせを維持する 
+                //組み合わせ失敗を回避するためにNUpの選択に依存して組み合わせを維持する 
                 //N-Upの切り替えに依存してUpOrderを選択のみ行う。
                 NUpOrder.SetSelectedItemSource(NUpOrderSNExt.GetString(nUpOrderSN));
             }
@@ -2033,7 +2033,7 @@ namespace CalraTec.V4Driver.Common.Managers
         /// <summary>
         /// 用紙サイズ と 積載と 排紙トレイ と 用紙種類 の相関制御
         /// </summary>
-        /// <param name="callerEnum">#357063対応　Originalの値を更新するCallerは除外することで対応する</param>
+        /// <param name="callerEnum">Originalの値を更新するCallerは除外することで対応する</param>
         private static void Update_PaperSource(CallerEnum callerEnum)
         {
             ShComboBoxModel OriginalSize = _UserControlModels.OriginalSize;
@@ -2048,7 +2048,7 @@ namespace CalraTec.V4Driver.Common.Managers
                 // rules after them see the forced values; the list filtering comes last.
                 if (UserControlModelsManager.IsAllUsable(PaperTray, PaperType))
                 {
-                    //#409219 #360095　EnvelopeおよびPostcardに適切用紙サイズを選択する
+                    //EnvelopeおよびPostcardに適切用紙サイズを選択する
                     //用紙サイズで出力サイズと積載サイズの関連付けを行なうので、先に用紙サイズと適切用紙サイズの関連付けを行なう。
                     //SAOSで取得するOutputSizeの更新
                     ChangeOutputSize_PaperTrayPaperType(callerEnum
@@ -2084,7 +2084,7 @@ namespace CalraTec.V4Driver.Common.Managers
                 }
 
 
-                //#360095　EnvelopeおよびPostcardに適切用紙サイズを選択する
+                //EnvelopeおよびPostcardに適切用紙サイズを選択する
                 if (UserControlModelsManager.IsAllUsable(PaperTray))
                 {
                     // SAOSで取得するOutputSizeの更新
@@ -2166,7 +2166,7 @@ namespace CalraTec.V4Driver.Common.Managers
             }
             else
             {
-                //#360095　EnvelopeおよびPostcardに適切用紙サイズを選択する
+                //EnvelopeおよびPostcardに適切用紙サイズを選択する
                 //プレビュー表示のUIには影響を与えなくする処理に流すために書く処理
                 if (mediaSizeSNOutputSize != MediaSizeSN.SAOS)
                 {
@@ -2218,7 +2218,7 @@ namespace CalraTec.V4Driver.Common.Managers
             }
 
             //原稿が特殊な装置であり．「出力」がSAOS用紙が適切な用紙積載と出力コンボボックスを特殊なものに書き換える
-            //#360095　EnvelopeおよびPostcardに適切用紙サイズを選択する
+            //EnvelopeおよびPostcardに適切用紙サイズを選択する
             if (mediaSizeSNOutputSize != MediaSizeSN.SAOS)
             {
                 ret = true;
@@ -2553,7 +2553,7 @@ namespace CalraTec.V4Driver.Common.Managers
             ShComboBoxModel BindingDirection = _UserControlModels.BindingDirection;
             ShComboBoxModel StaplePosition = _UserControlModels.StaplePosition;
             ShComboBoxModel PunchPosition = _UserControlModels.PunchPosition;
-            ShComboBoxModel MarginShiftPosition = _UserControlModels.MarginShiftPosition;   //#355783 Margin Shift Position を制御するシーケンス
+            ShComboBoxModel MarginShiftPosition = _UserControlModels.MarginShiftPosition;   //Margin Shift Position を制御するシーケンス
 
             // All seven controls must be present, MarginShiftPosition included, even though it is
             // not read below; if any one is missing the binding list is not touched.
@@ -2566,7 +2566,7 @@ namespace CalraTec.V4Driver.Common.Managers
                 PunchPosition,
                 MarginShiftPosition))
             {
-                //#355783 Margin Shift Position を制御するシーケンス
+                //Margin Shift Position を制御するシーケンス
                 try
                 {
                     var orientationSN = ShOrientationSNExt.GetEnum(Orientation.GetSelectedSchemaName());
