@@ -113,11 +113,11 @@ namespace CalraTec.V4Driver.Common.ViewModels.Base.Ext
 
                 // Both bounds go through ConvertFromMicron with the model's unit and _Order before
                 // being formatted for display.
-                string max = minValue.ToString().ConvertFromMicron(model.Unit, _Order);
-                string min = maxValue.ToString().ConvertFromMicron(model.Unit, _Order);
+                string min = minValue.ToString().ConvertFromMicron(model.Unit, _Order);
+                string max = maxValue.ToString().ConvertFromMicron(model.Unit, _Order);
                 string range = string.Empty;
                 // If Format returns false, _Range stays empty.
-                if (model.RangeFormat.Format(out range, max, min))
+                if (model.RangeFormat.Format(out range, min, max))
                 {
                     _Range = range;
                 }
