@@ -173,7 +173,7 @@ namespace CalraTec.V4Driver.Common.Extention
         /// </summary>
         /// <param name="strs"></param>
         /// <returns>True：要素すべてが文字列有り False：要素のなかにNullまたは空文字の要素あり</returns>
-        public static bool IsNullOrWhiteSpace(params string[] strs)
+        public static bool IsNotNullOrWhiteSpace(params string[] strs)
         {
             bool ret = true;
 

@@ -162,7 +162,7 @@ namespace CalraTec.V4Driver.Common.Models
             {
                 // The fields are assigned only when this check returns true. The label is not part
                 // of the check, so it may be any value.
-                if (StringExt.IsNullOrWhiteSpace(firstPageOnly, angle, size, positionX, positionY))
+                if (StringExt.IsNotNullOrWhiteSpace(firstPageOnly, angle, size, positionX, positionY))
                 {
                     _FirstPageOnly = firstPageOnly;
                     _Angle = angle;
