@@ -24,8 +24,8 @@ namespace CalraTec.V4Driver.PrinterExtension.Extention
             InputKeysTypeEnum.LIST,     //記号
             InputKeysTypeEnum.LIST_SUB, //記号ｼﾌﾄ
             InputKeysTypeEnum.RANGE_SUB,//数値ｼﾌﾄ
-            InputKeysTypeEnum.RANGE_SUB,//数値ﾃﾝｷｰｼﾌﾄ
-            InputKeysTypeEnum.RANGE,    //半角
+            InputKeysTypeEnum.RANGE_SUB,//半角文字ｼﾌﾄ
+            InputKeysTypeEnum.RANGE,    //半角文字小文字
             InputKeysTypeEnum.LIST,     //スペース
             InputKeysTypeEnum.LIST,     //かな
             InputKeysTypeEnum.OTHER,    //その他
