@@ -1,47 +1,38 @@
-using CalraTec.V4Driver.Common.Managers;
-
 namespace CalraTec.V4Driver.Common.Constants
 {
     /// <summary>
-    /// Lookups index NameSpaceEnums directly by the enum value, so the position of each string
-    /// decides what each member returns.
+    /// Node種類
     /// </summary>
-    internal static class NameSpaceEnumExt
+    public enum NameSpaceEnum
     {
         /// <summary>
-        /// スキーマ名配列
+        /// INIT
         /// </summary>
-        private static string[] NameSpaceEnums =
-        {
-            "",
-            "",
-            "psf",
-            "xsi",
-            "xsd",
-            "ns0000",
-            "psk"
-        };
+        INIT,
 
         /// <summary>
-        /// タグ文字列取得
+        /// none
         /// </summary>
-        /// <param name="namespaceEnum">NameSpace列挙</param>
-        /// <returns>タグ文字列</returns>
-        public static string GetString(this NameSpaceEnum namespaceEnum)
-        {
-            string retString = NameSpaceEnums[GlobalVarDefine.INIT_INT];
-
-            try
-            {
-                // An out-of-range value is logged and the entry at INIT_INT is returned.
-                retString = NameSpaceEnums[(int)namespaceEnum];
-            }
-            catch (System.Exception ex)
-            {
-                LogManager.Log(ex, LogEnum.ERROR);
-            }
-
-            return retString;
-        }
+        NONE,
+        /// <summary>
+        /// addrss psf
+        /// </summary>
+        PSF,
+        /// <summary>
+        /// address xsi
+        /// </summary>
+        XSI,
+        /// <summary>
+        /// address xsd
+        /// </summary>
+        XSD,
+        /// <summary>
+        /// address ns0000
+        /// </summary>
+        NS0000,
+        /// <summary>
+        /// address psk
+        /// </summary>
+        PSK,
     }
 }

@@ -1,3 +1,18 @@
-using System;using CalraTec.V4Driver.Common.Managers;
-using CalraTec.V4Driver.Common.Managers.Base;
-namespace CalraTec.V4Driver.Common.Constants.SchemaName {internal static class FavoriteSNExt {public static string GetString(this FavoriteSN favoriteSN) {string schemaName = FavoriteSNs[(int)FavoriteSN.INIT];try {schemaName = FavoriteSNs[(int)favoriteSN];} catch(Exception ex) {LogManager.Log(ex);}return schemaName;}public static FavoriteSN GetEnum(string schemaName) {var count = 0;foreach(var s in FavoriteSNs) {if(object.Equals(s, schemaName)) {break;}count++;}if(FavoriteSNs.Length == count) {LogManager.Log(LogMessage.MSG128);LogManager.Log("Schema", schemaName, LogEnum.ERROR);LogManager.Log("Count", count, LogEnum.ERROR);count = (int)FavoriteSN.INIT;}return (FavoriteSN)count;}public static string GetLabel(this FavoriteSN favoriteSN) {var label = string.Empty;try {var resourcesEnum = ResourcesEnum.NONE;resourcesEnum = ResourcesEnums[(int)favoriteSN];label = ResourcesManager.Instance.GetString(resourcesEnum);} catch(Exception ex) {LogManager.Log(ex);}return label;} private static string[] FavoriteSNs = new string[] { "", "FAVORITES0_KEY", "UNTITLED" };private static ResourcesEnum[] ResourcesEnums = new ResourcesEnum[] { ResourcesEnum.NONE, ResourcesEnum.FAVORITES_FACTORY_DEFAULTS, ResourcesEnum.FAVORITES_UNTITLED };}}
+#region
+
+
+#endregion
+
+namespace CalraTec.V4Driver.Common.Constants.SchemaName
+{
+    /// <summary>
+    /// Names for the built-in favourite entries; INIT is the default value, before any entry is
+    /// chosen.
+    /// </summary>
+    internal enum FavoriteSN
+    {
+        INIT,
+        FACTORY_DEFAULTS,
+        UNTITLED
+    }
+}
