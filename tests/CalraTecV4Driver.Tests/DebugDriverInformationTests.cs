@@ -59,7 +59,7 @@ namespace CalraTec.V4Driver.Tests
         [Fact]
         public async Task UserBagAndFavoriteTicketsWriteAndReadBack()
         {
-            await StartDebug();
+            string folder = await StartDebug();
             PropertyBagManagerUser userBag = PropertyBagManagerUser.Instance;
             // The last favorite slot (31), under the names the favorite manager builds.
             string favoriteKey = PropertyBagSN.FAVORITES_KEY.CreateSchemaName(31);
@@ -86,6 +86,10 @@ namespace CalraTec.V4Driver.Tests
             PropertyBagNode bag;
             Assert.True(((DebugManager)SwitchManager.ReleaseDebugManager).ParsePropertyBagUser(out bag));
             Assert.Null(bag.SearchPropertyNodeDictionary("NotInTheBag"));
+
+            // Without the bag file nothing is written, and the write reports it.
+            File.Delete(Path.Combine(folder, "Debug", "UserPropertyBag.xml"));
+            Assert.False(userBag.SetString(new Dictionary<string, string> { { "JobNameString", "Report" } }));
         }
 
         [Fact]

@@ -422,12 +422,11 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug
 
         #region 
         /// <summary>
-        /// Returns true even when SetString fails; the failure is only logged, so callers cannot
-        /// detect it from the result.
+        /// Returns false, after logging, when SetString fails.
         /// </summary>
         protected override Boolean _OutputPropertyBagUser(Dictionary<string, string> keyValues)
         {
-            var ret = true;
+            var ret = false;
 
             if (!SingletonManagerBase<PropertyBagManagerUser>.Instance.SetString(keyValues))
             {

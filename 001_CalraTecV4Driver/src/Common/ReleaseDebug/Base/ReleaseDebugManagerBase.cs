@@ -320,7 +320,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base {
             where T : FilePathBase<T> {
 
             // 処理結果用変数
-            bool isSuccess = true;
+            bool isSuccess = false;
             //ファイルマネージャ
             FileManager fileManager = new FileManager();
             XElement printerExtension = null;
@@ -349,6 +349,7 @@ namespace CalraTec.V4Driver.Common.ReleaseDebug.Base {
                 }
                 // 書き込み
                 printerExtension.Save(writeStream);
+                isSuccess = true;
             }
 
             //成果確認
