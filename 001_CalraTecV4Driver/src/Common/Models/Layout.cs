@@ -111,11 +111,10 @@ namespace CalraTec.V4Driver.Common.Models
         }
 
         /// <summary>
-        /// Both the wrapper and each item are named ShButtonNoMargins, so the layout file must
-        /// repeat that name for every entry.
+        /// The wrapper is named ShButtonNoMargins and each entry in it ShButtonNoMargin.
         /// </summary>
         [XmlArray("ShButtonNoMargins")]
-        [XmlArrayItem("ShButtonNoMargins")]
+        [XmlArrayItem("ShButtonNoMargin")]
         private List<ShButtonNoMargin> _ShButtonNoMargins = new List<ShButtonNoMargin>();
         public List<ShButtonNoMargin> ShButtonNoMargins
         {

@@ -89,8 +89,9 @@ namespace CalraTec.V4Driver.Common.Constants.SchemaName
         }
 
         /// <summary>
-        /// Called as an extension, this overload is preferred over object.Equals when the argument
-        /// is a string. An out-of-range value compares as the empty name.
+        /// Call it as ParameterDefSNExt.Equals(value, name): written as value.Equals(name), the
+        /// instance object.Equals binds instead and is always false. An out-of-range value
+        /// compares as the empty name.
         /// </summary>
         public static bool Equals(this ParameterDefSN parameterDefSN, string schemaName)
         {

@@ -88,9 +88,6 @@ namespace CalraTec.V4Driver.Common.ViewModels.Dialogs
         /// </summary>
         protected override void OkMethod()
         {
-            // PrintPositionKind is reset to its default before the base OK handling closes the
-            // dialog.
-            UserControlModels.Instance.PrintPositionKind.Default();
             /// ベース処理
             base.OkMethod();
         }
